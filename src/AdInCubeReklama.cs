@@ -1,0 +1,56 @@
+using UnityEngine;
+
+/// <summary>
+/// Static flags are one-shot requests that other scripts set. Update acts on each one once and
+/// clears it.
+/// </summary>
+[System.Serializable]
+public class AdInCubeReklama : MonoBehaviour {
+    [System.NonSerialized]
+    public static bool BannerOn;
+    [System.NonSerialized]
+    public static bool BannerOff;
+    [System.NonSerialized]
+    public static bool FullscreenOn;
+    public AdInCubeReklama()
+    {
+    }
+    static AdInCubeReklama()
+    {
+    }
+    public virtual new void Start()
+    {
+        // The key must be set before the interstitial and the banner are initialised below.
+        AdinCube.SetAndroidAppKey("YOUR_ADINCUBE_APP_KEY");
+        AdinCube.Interstitial.Init();
+        AdinCube.Banner.Load(AdinCube.Banner.Size.Banner, AdinCube.Banner.Position.Top);
+    }
+    public virtual new void Update()
+    {
+        var da = true;
+        if (AdInCubeReklama.BannerOn == da)
+        {
+            // The flag is cleared after showing, so the banner is shown only once per request.
+            AdinCube.Banner.Show(AdinCube.Banner.Size.Banner, AdinCube.Banner.Position.Top);
+            AdInCubeReklama.BannerOn = false;
+        }
+        if (AdInCubeReklama.BannerOff == da)
+        {
+            AdinCube.Banner.Hide();
+            AdInCubeReklama.BannerOff = false;
+            // After hiding, a new banner is loaded so that the next show request has one ready.
+            AdinCube.Banner.Load(AdinCube.Banner.Size.Banner, AdinCube.Banner.Position.Top);
+        }
+        if (AdInCubeReklama.FullscreenOn == da)
+        {
+            // The request is cleared even when no interstitial is ready, so an unready request is
+            // dropped, not retried.
+            if (AdinCube.Interstitial.IsReady())
+                AdinCube.Interstitial.Show();
+            AdInCubeReklama.FullscreenOn = false;
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

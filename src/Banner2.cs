@@ -1,0 +1,21 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Banner2 : MonoBehaviour {
+    public Banner2()
+    {
+    }
+    /// <summary>
+    /// Opens the store developer page, but only when dvijPlayer.playerPosition is 1.
+    /// </summary>
+    public virtual new void OnMouseDown()
+    {
+        if (dvijPlayer.playerPosition == 1)
+        {
+            Application.OpenURL("https://play.google.com/store/apps/developer?id=Demo+Author");
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

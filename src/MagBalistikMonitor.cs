@@ -1,0 +1,39 @@
+using UnityEngine;
+
+/// <summary>
+/// Shop item that opens the ballistic display when tapped.
+/// </summary>
+[System.Serializable]
+public class magBalistikMonitor : MonoBehaviour
+{
+    public AudioClip clickSound;	
+	[System.NonSerialized]
+    public static bool object_Active = false;
+	[System.NonSerialized]
+    public static bool object_Vibran = false;
+	[System.NonSerialized]
+    public static bool kom_StopPokupka = false;
+    public virtual void Update()
+    {
+        var click1 = true;
+	
+        // When the shop goes inactive, the selection and the display are dropped.
+        if ((object_Active == false) && (object_Vibran == click1))
+        {
+            object_Vibran = false;
+            ballistik.sost_Object_New = false;			
+        }
+    }
+    public virtual void OnMouseDown()
+    {
+        var click1 = true;	
+        // uprMagazin.object_Vibran lets only one shop item be selected at a time.
+        if ((object_Active == click1) && (object_Vibran == false) && (uprMagazin.object_Vibran == false))
+        {
+            object_Vibran = true;
+            uprMagazin.object_Vibran = true;
+            ballistik.sost_Object_New = true;			
+            GetComponent<AudioSource>().PlayOneShot(clickSound, 1f);
+        }
+    }
+}

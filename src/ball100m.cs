@@ -1,0 +1,96 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the 100 m drop value for the fitted limbs. Visibility follows the static sost_Text_New,
+/// and the enabled state is changed only when it differs from the cached one.
+/// </summary>
+[System.Serializable]
+public class ball100m : MonoBehaviour {
+    [System.NonSerialized]
+    public static bool sost_Text_New;
+    private bool sost_Text_Tek;
+    private float screenW;
+    private float screenH;
+    private float koefW;
+    private float koefH;
+    public ball100m()
+    {
+    }
+    static ball100m()
+    {
+    }
+    public virtual new void Start()
+    {
+        this.screenW = Screen.width;
+        this.screenH = Screen.height;
+        this.koefW = this.screenW / 800;
+        this.koefH = this.screenH / 480;
+        ((GUIText)GetComponent(typeof(GUIText))).fontSize = (int)(18 * this.koefW);
+        Vector2 offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+        offset.y = 50 * this.koefH;
+        ((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+        // Re-reading pixelOffset keeps the y value just written, so both axes are kept.
+        offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+        offset.x = 328 * this.koefW;
+        ((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+    }
+    public virtual new void Update()
+    {
+        var da = true;
+        if (ball100m.sost_Text_New != this.sost_Text_Tek)
+        {
+            ((GUIText)GetComponent(typeof(GUIText))).enabled = ball100m.sost_Text_New;
+            this.sost_Text_Tek = ball100m.sost_Text_New;
+        }
+        if (this.sost_Text_Tek == da)
+        {
+            if (dataCentr.stoitPlechi == 1)
+            {
+                // The text is rewritten only when it differs. Any stoitPlechi outside 1 to 6
+                // leaves the previous text.
+                if (GetComponent<GUIText>().text != "-621")
+                {
+                    GetComponent<GUIText>().text = "-621";
+                }
+            }
+            if (dataCentr.stoitPlechi == 2)
+            {
+                if (GetComponent<GUIText>().text != "-458")
+                {
+                    GetComponent<GUIText>().text = "-458";
+                }
+            }
+            if (dataCentr.stoitPlechi == 3)
+            {
+                if (GetComponent<GUIText>().text != "-345")
+                {
+                    GetComponent<GUIText>().text = "-345";
+                }
+            }
+            if (dataCentr.stoitPlechi == 4)
+            {
+                if (GetComponent<GUIText>().text != "-275")
+                {
+                    GetComponent<GUIText>().text = "-275";
+                }
+            }
+            if (dataCentr.stoitPlechi == 5)
+            {
+                if (GetComponent<GUIText>().text != "-222")
+                {
+                    GetComponent<GUIText>().text = "-222";
+                }
+            }
+            if (dataCentr.stoitPlechi == 6)
+            {
+                if (GetComponent<GUIText>().text != "-181")
+                {
+                    GetComponent<GUIText>().text = "-181";
+                }
+            }
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

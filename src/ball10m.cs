@@ -1,0 +1,95 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the 10 m drop value for the fitted limbs. Visibility follows the static sost_Text_New,
+/// applied only on a change.
+/// </summary>
+[System.Serializable]
+public class ball10m : MonoBehaviour {
+    [System.NonSerialized]
+    public static bool sost_Text_New;
+    private bool sost_Text_Tek;
+    private float screenW;
+    private float screenH;
+    private float koefW;
+    private float koefH;
+    public ball10m()
+    {
+    }
+    static ball10m()
+    {
+    }
+    public virtual new void Start()
+    {
+        this.screenW = Screen.width;
+        this.screenH = Screen.height;
+        this.koefW = this.screenW / 800;
+        this.koefH = this.screenH / 480;
+        ((GUIText)GetComponent(typeof(GUIText))).fontSize = (int)(18 * this.koefW);
+        Vector2 offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+        offset.y = 50 * this.koefH;
+        ((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+        offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+        offset.x = -212 * this.koefW;
+        ((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+    }
+    public virtual new void Update()
+    {
+        var da = true;
+        if (ball10m.sost_Text_New != this.sost_Text_Tek)
+        {
+            ((GUIText)GetComponent(typeof(GUIText))).enabled = ball10m.sost_Text_New;
+            this.sost_Text_Tek = ball10m.sost_Text_New;
+        }
+        if (this.sost_Text_Tek == da)
+        {
+            if (dataCentr.stoitPlechi == 1)
+            {
+                // The text is rewritten only when it differs. Any stoitPlechi outside 1 to 6 keeps
+                // the previous text.
+                if (GetComponent<GUIText>().text != "+4")
+                {
+                    GetComponent<GUIText>().text = "+4";
+                }
+            }
+            if (dataCentr.stoitPlechi == 2)
+            {
+                if (GetComponent<GUIText>().text != "+3")
+                {
+                    GetComponent<GUIText>().text = "+3";
+                }
+            }
+            if (dataCentr.stoitPlechi == 3)
+            {
+                if (GetComponent<GUIText>().text != "+2")
+                {
+                    GetComponent<GUIText>().text = "+2";
+                }
+            }
+            if (dataCentr.stoitPlechi == 4)
+            {
+                if (GetComponent<GUIText>().text != "+1")
+                {
+                    GetComponent<GUIText>().text = "+1";
+                }
+            }
+            if (dataCentr.stoitPlechi == 5)
+            {
+                if (GetComponent<GUIText>().text != "0")
+                {
+                    GetComponent<GUIText>().text = "0";
+                }
+            }
+            if (dataCentr.stoitPlechi == 6)
+            {
+                if (GetComponent<GUIText>().text != "0")
+                {
+                    GetComponent<GUIText>().text = "0";
+                }
+            }
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

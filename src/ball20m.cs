@@ -1,0 +1,95 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the 20 m drop value, which is "0" for every limb set from 1 to 6. Visibility follows the
+/// static sost_Text_New.
+/// </summary>
+[System.Serializable]
+public class ball20m : MonoBehaviour {
+    [System.NonSerialized]
+    public static bool sost_Text_New;
+    private bool sost_Text_Tek;
+    private float screenW;
+    private float screenH;
+    private float koefW;
+    private float koefH;
+    public ball20m()
+    {
+    }
+    static ball20m()
+    {
+    }
+    public virtual new void Start()
+    {
+        this.screenW = Screen.width;
+        this.screenH = Screen.height;
+        this.koefW = this.screenW / 800;
+        this.koefH = this.screenH / 480;
+        ((GUIText)GetComponent(typeof(GUIText))).fontSize = (int)(18 * this.koefW);
+        Vector2 offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+        offset.y = 50 * this.koefH;
+        ((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+        offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+        offset.x = -152 * this.koefW;
+        ((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+    }
+    public virtual new void Update()
+    {
+        var da = true;
+        if (ball20m.sost_Text_New != this.sost_Text_Tek)
+        {
+            ((GUIText)GetComponent(typeof(GUIText))).enabled = ball20m.sost_Text_New;
+            this.sost_Text_Tek = ball20m.sost_Text_New;
+        }
+        if (this.sost_Text_Tek == da)
+        {
+            // The text is rewritten only when it differs. Any other stoitPlechi keeps the previous
+            // text.
+            if (dataCentr.stoitPlechi == 1)
+            {
+                if (GetComponent<GUIText>().text != "0")
+                {
+                    GetComponent<GUIText>().text = "0";
+                }
+            }
+            if (dataCentr.stoitPlechi == 2)
+            {
+                if (GetComponent<GUIText>().text != "0")
+                {
+                    GetComponent<GUIText>().text = "0";
+                }
+            }
+            if (dataCentr.stoitPlechi == 3)
+            {
+                if (GetComponent<GUIText>().text != "0")
+                {
+                    GetComponent<GUIText>().text = "0";
+                }
+            }
+            if (dataCentr.stoitPlechi == 4)
+            {
+                if (GetComponent<GUIText>().text != "0")
+                {
+                    GetComponent<GUIText>().text = "0";
+                }
+            }
+            if (dataCentr.stoitPlechi == 5)
+            {
+                if (GetComponent<GUIText>().text != "0")
+                {
+                    GetComponent<GUIText>().text = "0";
+                }
+            }
+            if (dataCentr.stoitPlechi == 6)
+            {
+                if (GetComponent<GUIText>().text != "0")
+                {
+                    GetComponent<GUIText>().text = "0";
+                }
+            }
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}

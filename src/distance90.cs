@@ -1,0 +1,89 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Button that picks the 90 distance at the player's current station. The 80 record must clear the
+/// station's threshold.
+/// </summary>
+[Serializable]
+public class distance90 : MonoBehaviour
+{
+    public AudioClip clickSound;
+
+    [NonSerialized]
+    public static bool sost_Knopki_New;
+    private bool sost_Knopki_Tek;
+
+    private float screenW;
+    private float screenH;
+    private float koefW;
+    private float koefH;
+
+    public void Start () 
+    {
+        //определяем разрешение экрана пользователя
+        screenW = Screen.width;
+        screenH = Screen.height;
+
+        // Scale from the 800x480 layout. At 1600x960 both factors are 2, so the button is 276x300
+        // px, centred on its anchor.
+        koefW = screenW/800;
+        koefH = screenH/480;
+        GetComponent<GUITexture>().pixelInset = new Rect(-69 * koefW, -75 * koefH, 138 * koefW, 150 * koefH);
+	}
+
+    public void Update () 
+    {
+        // Switch only when the requested state changes, keeping the star, record text and close
+        // button in step with this button.
+        if (sost_Knopki_New != sost_Knopki_Tek)
+        {
+            GetComponent<GUITexture>().enabled = sost_Knopki_New;
+            sost_Knopki_Tek = sost_Knopki_New;
+
+            star90.sost_Star_New = sost_Knopki_New;
+            textHscore90.sost_Text_New = sost_Knopki_New;
+            
+            distClose90.sost_Close_New = sost_Knopki_New;
+        }
+    }
+    public void OnMouseUp () 
+    {
+        //если по кнопке попали, то
+        bool up = true;
+        // Clicks count only while the button is shown.
+        if (sost_Knopki_Tek == up)
+        {
+            // Thresholds on the 80 record are 89 for station 3, 79 for stations 4-5 and 69 for
+            // stations 6-7. A failed check changes nothing, and the click still sounds.
+            if (dvijPlayer.playerPosition == 3 && dataCentr.tir1_Record80 > 89)
+            {
+                uprTir1.distance_Select = 90;
+                dataCentr.koefUpr = 100;
+            }
+            if (dvijPlayer.playerPosition == 4 && dataCentr.tir2_Record80 > 79)
+            {
+                uprTir2.distance_Select = 90;
+                dataCentr.koefUpr = 100;
+            }
+            if (dvijPlayer.playerPosition == 5 && dataCentr.tir3_Record80 > 79)
+            {
+                uprTir3.distance_Select = 90;
+                dataCentr.koefUpr = 100;
+            }
+            if (dvijPlayer.playerPosition == 6 && dataCentr.tir4_Record80 > 69)
+            {
+                uprTir4.distance_Select = 90;
+                dataCentr.koefUpr = 100;
+            }
+            if (dvijPlayer.playerPosition == 7 && dataCentr.tir5_Record80 > 69)
+            {
+                uprTir5.distance_Select = 90;
+                dataCentr.koefUpr = 100;
+            }
+            
+            GetComponent<AudioSource>().PlayOneShot(clickSound, 1.0f);
+        }
+    }
+
+}

@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shows the final score on the results panel, above the coin counter (y 116 against 58).
+/// </summary>
+[Serializable]
+public class indTabloScore : MonoBehaviour
+{
+    public void Start()
+    {
+        screenW = Screen.width;
+        screenH = Screen.height;
+        koefW = screenW / (float)800;
+        koefH = screenH / (float)480;
+        // Sizes are scaled from an 800x480 layout, so the 50 font tracks the screen width.
+        base.GetComponent<GUIText>().fontSize = (int)(50 * koefW);
+        float offsetX = 40 * koefW;
+        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        pixelOffset.x = offsetX;
+        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        float offsetY = 116 * koefH;
+        Vector2 currentOffset = base.GetComponent<GUIText>().pixelOffset;
+        currentOffset.y = offsetY;
+        base.GetComponent<GUIText>().pixelOffset = currentOffset;
+    }
+
+    public void Update()
+    {
+        bool shown = true;
+        // The text is enabled only when the requested visibility changes.
+        if (sost_Object_New != sost_Object_Tek)
+        {
+            base.GetComponent<GUIText>().enabled = sost_Object_New;
+            sost_Object_Tek = sost_Object_New;
+        }
+        // The score is reread each frame while visible, so it always matches dataCentr.
+        if (sost_Object_Tek == shown)
+        {
+            base.GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
+        }
+    }
+
+    [NonSerialized]
+    public static bool sost_Object_New;
+
+    private bool sost_Object_Tek;
+
+    private float screenW;
+
+    private float screenH;
+
+    private float koefW;
+
+    private float koefH;
+}

@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shows the round time left on a backing texture and keeps its indTimerKontur shadow copy in step.
+/// </summary>
+[Serializable]
+public class indTimer : MonoBehaviour
+{
+    public void Start()
+    {
+        screenW = Screen.width;
+        screenH = Screen.height;
+        koefW = screenW / (float)800;
+        // Scaled from an 800x480 reference layout. For example, 1280x768 gives 1.6 on both axes.
+        koefH = screenH / (float)480;
+        base.GetComponent<GUITexture>().pixelInset = new Rect(-69 * koefW, -15 * koefH, 138 * koefW, 30 * koefH);
+        base.GetComponent<GUIText>().fontSize = (int)(40 * koefW);
+        float offsetY = -40 * koefH;
+        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        pixelOffset.y = offsetY;
+        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+    }
+
+    public void Update()
+    {
+        bool shown = true;
+        // Text, texture and shadow switch together, and only on a change of state.
+        if (sost_Object_New != sost_Object_Tek)
+        {
+            base.GetComponent<GUIText>().enabled = sost_Object_New;
+            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            indTimerKontur.sost_Object_New = sost_Object_New;
+            sost_Object_Tek = sost_Object_New;
+        }
+        if (sost_Object_Tek == shown)
+        {
+            // The time is rounded up to whole seconds, so 0.2 s left still reads 1 and 0 appears
+            // only when time is fully spent.
+            base.GetComponent<GUIText>().text = Mathf.Ceil(mishenTir2.mishenTimer).ToString();
+        }
+    }
+
+    [NonSerialized]
+    public static bool sost_Object_New;
+
+    private bool sost_Object_Tek;
+
+    private float screenW;
+
+    private float screenH;
+
+    private float koefW;
+
+    private float koefH;
+}

@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Every method here is empty, so attaching it has no effect.
+/// </summary>
+[Serializable]
+public class magTextVideo : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class magVideoMonitor : MonoBehaviour
+{
+	public AudioClip clickSound;
+
+	[NonSerialized]
+	public static bool object_Active = false;
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		bool sost = true;
+		// Clicks are ignored while any shop item is selected, so picking an item cannot also open
+		// the store page.
+		if (object_Active == sost && !uprMagazin.object_Vibran)
+		{
+			Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.crossbowshootingsim");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

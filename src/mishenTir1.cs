@@ -1,0 +1,39 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class mishenTir1 : MonoBehaviour
+{
+	[NonSerialized]
+	public static float mish10X;
+
+	[NonSerialized]
+	public static float mish10Y;
+
+	[NonSerialized]
+	public static float mish10Z;
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// The X position is derived from the firing distance. For example, distance_Fire 10 gives
+		// x = -19.
+		int mish10_Z = -9 - uprTir1.distance_Fire;
+		Vector3 POSITION = transform.position;
+		float x;
+		POSITION.x = x = mish10_Z;
+		Vector3 newPosition;
+		transform.position = newPosition = POSITION;
+		mish10X = transform.position.x;
+		// The published Y is 1.1 above the target origin.
+		mish10Y = 1.1f + transform.position.y;
+		mish10Z = transform.position.z;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,61 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class textPodskazkaDistance : MonoBehaviour
+{
+	public Texture2D podskazka70;
+	public Texture2D podskazka80;
+	public Texture2D podskazka90;
+	[NonSerialized]
+	public static bool sost_Text_New;
+	private bool sost_Text_Tek;
+	private float screenW;
+	private float screenH;
+	private float koefW;
+	private float koefH;
+	static textPodskazkaDistance()
+	{
+		sost_Text_New = false;
+	}
+	public virtual void Start()
+	{
+		screenW = (float)Screen.width;
+		screenH = (float)Screen.height;
+		koefW = screenW / (float)800;
+		koefH = screenH / (float)480;
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-329 * koefW, (float)-26 * koefH, (float)658 * koefW, (float)52 * koefH);
+	}
+	public virtual void Update()
+	{
+		if (sost_Text_New != sost_Text_Tek)
+		{
+			gameObject.GetComponent<GUITexture>().enabled = sost_Text_New;
+			sost_Text_Tek = sost_Text_New;
+		}
+		// The texture is chosen only while shown; positions 3 gives the 90 picture, 4 and 5 the 80
+		// picture, 6 and 7 the 70 picture, and any other position keeps the last picture set.
+		if (sost_Text_Tek == true)
+		{
+			if (dvijPlayer.playerPosition == 3)
+			{
+				gameObject.GetComponent<GUITexture>().texture = podskazka90;
+			}
+			if (dvijPlayer.playerPosition == 4)
+			{
+				gameObject.GetComponent<GUITexture>().texture = podskazka80;
+			}
+			if (dvijPlayer.playerPosition == 5)
+			{
+				gameObject.GetComponent<GUITexture>().texture = podskazka80;
+			}
+			if (dvijPlayer.playerPosition == 6)
+			{
+				gameObject.GetComponent<GUITexture>().texture = podskazka70;
+			}
+			if (dvijPlayer.playerPosition == 7)
+			{
+				gameObject.GetComponent<GUITexture>().texture = podskazka70;
+			}
+		}
+	}
+}

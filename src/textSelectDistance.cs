@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class textSelectDistance : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool sost_Text_New;
+	private bool sost_Text_Tek;
+	private float screenW;
+	private float koefW;
+	static textSelectDistance()
+	{
+		sost_Text_New = false;
+	}
+	public virtual void Start()
+	{
+		screenW = (float)Screen.width;
+		koefW = screenW / (float)800;
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-315 * koefW, (float)-22 * koefW, (float)629 * koefW, (float)45 * koefW);
+	}
+	public virtual void Update()
+	{
+		if (sost_Text_New != sost_Text_Tek)
+		{
+			gameObject.GetComponent<GUITexture>().enabled = sost_Text_New;
+			sost_Text_Tek = sost_Text_New;
+		}
+	}
+}

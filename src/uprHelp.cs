@@ -1,0 +1,310 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class uprHelp : MonoBehaviour
+{
+	public AudioClip bilbordSound;
+	private bool vklSound;
+	public GameObject Flyger_L;
+	public GameObject Flyger_P;
+	public GameObject TabloSek01;
+	public GameObject TabloSek02;
+	public GameObject TabloSek03;
+	public GameObject TabloSek04;
+	public GameObject TabloSek05;
+	public GameObject TabloSek06;
+	public GameObject TabloSek07;
+	public GameObject TabloSek08;
+	public GameObject TabloSek09;
+	public GameObject TabloSek10;
+	public GameObject TabloSek11;
+	public GameObject TabloSek12;
+	[NonSerialized]
+	public static int tekStranica;
+	private float ugolFlygerTek;
+	private float ugolFlygerCel;
+	private float ugolFlygerM;
+	private float ugolFlygerB;
+	[NonSerialized]
+	public static bool player_Go;
+	[NonSerialized]
+	public static int komPovorot;
+	private float speedRotation;
+	private float ugolSek;
+	private float shag;
+	public uprHelp()
+	{
+		vklSound = true;
+		ugolFlygerTek = 180;
+		ugolFlygerCel = 180;
+		// Degrees per second for panel turning, so one 120-degree page change takes half a second.
+		speedRotation = 240f;
+	}
+	static uprHelp()
+	{
+		tekStranica = 1;
+		player_Go = false;
+		komPovorot = 0;
+	}
+	public virtual void Update()
+	{
+		// Page control runs only while the player stands at the billboard, and the up and down
+		// buttons are shown for that time.
+		if (player_Go == true)
+		{
+			knHelpUp.sost_Knopki_New = true;
+			knHelpDown.sost_Knopki_New = true;
+			if (komPovorot == 1)
+			{
+				shag = Time.deltaTime * speedRotation;
+				ugolSek += shag;
+				if (tekStranica == 1)
+				{
+					// Each forward turn stops exactly on the next page angle, snapping the
+					// overshoot of the last frame away.
+					if (ugolSek >= 120)
+					{
+						tekStranica = 2;
+						ugolSek = 120;
+						komPovorot = 0;
+						vklSound = true;
+					}
+				}
+				else
+				{
+					if (tekStranica == 2)
+					{
+						if (ugolSek >= 240)
+						{
+							tekStranica = 3;
+							ugolSek = 240;
+							komPovorot = 0;
+							vklSound = true;
+						}
+					}
+					else
+					{
+						if (tekStranica == 3)
+						{
+							if (ugolSek >= 360)
+							{
+								// Going forward from page 3 the angle passes 360 and is reset to
+								// 0, so it stays in the 0 to 360 range.
+								tekStranica = 1;
+								ugolSek = 0;
+								komPovorot = 0;
+								vklSound = true;
+							}
+						}
+					}
+				}
+				// The sound plays once per turn, on its first frame; arriving re-arms it for the
+				// next turn.
+				if (komPovorot == 1 && vklSound == true)
+				{
+					vklSound = false;
+					AudioSource.PlayClipAtPoint(bilbordSound, transform.position);
+				}
+				// Every section gets the same angle so the panels stay aligned as one face.
+				Vector3 euler01 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation01 = TabloSek01.transform.localRotation;
+				rotation01.eulerAngles = euler01;
+				TabloSek01.transform.localRotation = rotation01;
+				Vector3 euler02 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation02 = TabloSek02.transform.localRotation;
+				rotation02.eulerAngles = euler02;
+				TabloSek02.transform.localRotation = rotation02;
+				Vector3 euler03 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation03 = TabloSek03.transform.localRotation;
+				rotation03.eulerAngles = euler03;
+				TabloSek03.transform.localRotation = rotation03;
+				Vector3 euler04 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation04 = TabloSek04.transform.localRotation;
+				rotation04.eulerAngles = euler04;
+				TabloSek04.transform.localRotation = rotation04;
+				Vector3 euler05 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation05 = TabloSek05.transform.localRotation;
+				rotation05.eulerAngles = euler05;
+				TabloSek05.transform.localRotation = rotation05;
+				Vector3 euler06 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation06 = TabloSek06.transform.localRotation;
+				rotation06.eulerAngles = euler06;
+				TabloSek06.transform.localRotation = rotation06;
+				Vector3 euler07 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation07 = TabloSek07.transform.localRotation;
+				rotation07.eulerAngles = euler07;
+				TabloSek07.transform.localRotation = rotation07;
+				Vector3 euler08 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation08 = TabloSek08.transform.localRotation;
+				rotation08.eulerAngles = euler08;
+				TabloSek08.transform.localRotation = rotation08;
+				Vector3 euler09 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation09 = TabloSek09.transform.localRotation;
+				rotation09.eulerAngles = euler09;
+				TabloSek09.transform.localRotation = rotation09;
+				Vector3 euler10 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation10 = TabloSek10.transform.localRotation;
+				rotation10.eulerAngles = euler10;
+				TabloSek10.transform.localRotation = rotation10;
+				Vector3 euler11 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation11 = TabloSek11.transform.localRotation;
+				rotation11.eulerAngles = euler11;
+				TabloSek11.transform.localRotation = rotation11;
+				Vector3 euler12 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation12 = TabloSek12.transform.localRotation;
+				rotation12.eulerAngles = euler12;
+				TabloSek12.transform.localRotation = rotation12;
+			}
+			if (komPovorot == 2)
+			{
+				shag = Time.deltaTime * speedRotation;
+				ugolSek -= shag;
+				if (tekStranica == 1)
+				{
+					// Turning back from page 1 first wraps the negative angle up past 360, so a
+					// step to -4 gives 356 and the turn then runs down to 240.
+					if (ugolSek < 0)
+					{
+						ugolSek = 360 - Mathf.Abs(ugolSek);
+					}
+					if (ugolSek <= 240)
+					{
+						tekStranica = 3;
+						ugolSek = 240;
+						komPovorot = 0;
+						vklSound = true;
+					}
+				}
+				else
+				{
+					if (tekStranica == 3)
+					{
+						if (ugolSek <= 120)
+						{
+							tekStranica = 2;
+							ugolSek = 120;
+							komPovorot = 0;
+							vklSound = true;
+						}
+					}
+					else
+					{
+						if (tekStranica == 2)
+						{
+							// Page 2 turns back to 0 and the angle is clamped so it never stays
+							// negative.
+							if (ugolSek <= 0)
+							{
+								tekStranica = 1;
+								ugolSek = 0;
+								komPovorot = 0;
+								vklSound = true;
+							}
+						}
+					}
+				}
+				if (komPovorot == 2 && vklSound == true)
+				{
+					vklSound = false;
+					AudioSource.PlayClipAtPoint(bilbordSound, transform.position);
+				}
+				Vector3 euler01 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation01 = TabloSek01.transform.localRotation;
+				rotation01.eulerAngles = euler01;
+				TabloSek01.transform.localRotation = rotation01;
+				Vector3 euler02 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation02 = TabloSek02.transform.localRotation;
+				rotation02.eulerAngles = euler02;
+				TabloSek02.transform.localRotation = rotation02;
+				Vector3 euler03 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation03 = TabloSek03.transform.localRotation;
+				rotation03.eulerAngles = euler03;
+				TabloSek03.transform.localRotation = rotation03;
+				Vector3 euler04 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation04 = TabloSek04.transform.localRotation;
+				rotation04.eulerAngles = euler04;
+				TabloSek04.transform.localRotation = rotation04;
+				Vector3 euler05 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation05 = TabloSek05.transform.localRotation;
+				rotation05.eulerAngles = euler05;
+				TabloSek05.transform.localRotation = rotation05;
+				Vector3 euler06 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation06 = TabloSek06.transform.localRotation;
+				rotation06.eulerAngles = euler06;
+				TabloSek06.transform.localRotation = rotation06;
+				Vector3 euler07 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation07 = TabloSek07.transform.localRotation;
+				rotation07.eulerAngles = euler07;
+				TabloSek07.transform.localRotation = rotation07;
+				Vector3 euler08 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation08 = TabloSek08.transform.localRotation;
+				rotation08.eulerAngles = euler08;
+				TabloSek08.transform.localRotation = rotation08;
+				Vector3 euler09 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation09 = TabloSek09.transform.localRotation;
+				rotation09.eulerAngles = euler09;
+				TabloSek09.transform.localRotation = rotation09;
+				Vector3 euler10 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation10 = TabloSek10.transform.localRotation;
+				rotation10.eulerAngles = euler10;
+				TabloSek10.transform.localRotation = rotation10;
+				Vector3 euler11 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation11 = TabloSek11.transform.localRotation;
+				rotation11.eulerAngles = euler11;
+				TabloSek11.transform.localRotation = rotation11;
+				Vector3 euler12 = new Vector3(ugolSek, (float)0, (float)0);
+				Quaternion rotation12 = TabloSek12.transform.localRotation;
+				rotation12.eulerAngles = euler12;
+				TabloSek12.transform.localRotation = rotation12;
+			}
+			// Escape is honoured only between turns, so the panels are never left half-way;
+			// leaving sends the player back and hides the buttons.
+			if (komPovorot == 0 && Input.GetKey(KeyCode.Escape))
+			{
+				dvijPlayer.komDvijenie = 2;
+				player_Go = false;
+				knHelpUp.sost_Knopki_New = false;
+				knHelpDown.sost_Knopki_New = false;
+			}
+		}
+		// Once a flag is within one degree of its target, a new target is picked up to 20 degrees
+		// either side, kept within 5 to 355 so the sway never wraps through 0.
+		if (Mathf.Abs(ugolFlygerTek - ugolFlygerCel) < 1)
+		{
+			// For example at 180 the next target lies between 160 and 200.
+			ugolFlygerM = ugolFlygerTek - 20;
+			ugolFlygerB = ugolFlygerTek + 20;
+			if (ugolFlygerM < 5)
+			{
+				ugolFlygerM = 5;
+			}
+			if (ugolFlygerB > 355)
+			{
+				ugolFlygerB = 355;
+			}
+			ugolFlygerCel = UnityEngine.Random.Range(ugolFlygerM, ugolFlygerB);
+		}
+		else
+		{
+			if (ugolFlygerTek < ugolFlygerCel)
+			{
+				// The flags move at 10 degrees per second; the one-degree window keeps them from
+				// jittering around the target.
+				ugolFlygerTek += 10 * Time.deltaTime;
+			}
+			if (ugolFlygerTek > ugolFlygerCel)
+			{
+				ugolFlygerTek -= 10 * Time.deltaTime;
+			}
+		}
+		// Both flags share one angle, so they always sway in step.
+		Vector3 eulerFlygerL = new Vector3((float)0, ugolFlygerTek, (float)0);
+		Quaternion rotationFlygerL = Flyger_L.transform.localRotation;
+		rotationFlygerL.eulerAngles = eulerFlygerL;
+		Flyger_L.transform.localRotation = rotationFlygerL;
+		Vector3 eulerFlygerP = new Vector3((float)0, ugolFlygerTek, (float)0);
+		Quaternion rotationFlygerP = Flyger_P.transform.localRotation;
+		rotationFlygerP.eulerAngles = eulerFlygerP;
+		Flyger_P.transform.localRotation = rotationFlygerP;
+	}
+}
