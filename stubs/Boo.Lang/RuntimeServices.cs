@@ -1,0 +1,15 @@
+// Stand-in for the Boo runtime (Boo.Lang): only what the scripts call. Not the real library.
+namespace Boo.Lang
+{
+}
+
+namespace Boo.Lang.Runtime
+{
+    public static class RuntimeServices
+    {
+        public static string op_Addition(string lhs, string rhs)
+        {
+            return lhs + rhs;
+        }
+    }
+}
