@@ -63,7 +63,13 @@ namespace UnityEngine
 
         public override string ToString()
         {
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", x, y, z);
+            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:F2}, {1:F2}, {2:F2})", Tidy(x), Tidy(y), Tidy(z));
+        }
+
+        // Shows a value that rounds to zero without a minus sign.
+        static double Tidy(float v)
+        {
+            return Math.Round(v, 2) + 0.0;
         }
     }
 

@@ -74,9 +74,11 @@ namespace UnityEngine
                 rotation = Quaternion.Euler(eulers) * rotation;
         }
 
+        // Keeps the rotation when the target stands on this object's own position.
         public void LookAt(Transform target)
         {
-            rotation = Quaternion.LookRotation(target.position - position, Vector3.up);
+            Vector3 d = target.position - position;
+            if (d.sqrMagnitude > 1e-10f) rotation = Quaternion.LookRotation(d, Vector3.up);
         }
     }
 }
