@@ -147,8 +147,9 @@ public static class Program
             var texture = go.GetComponent<GUITexture>();
             var text = go.GetComponent<GUIText>();
             var mesh = go.GetComponent<TextMesh>();
-            if (texture != null && texture.enabled) shown[go.name] = "";
-            if (text != null && text.enabled) shown[go.name] = text.text;
+            string picture = texture != null && texture.enabled ? (texture.texture == null ? "" : "[" + texture.texture + "]") : null;
+            if (text != null && text.enabled) shown[go.name] = picture == null || picture == "" ? text.text : picture + " " + text.text;
+            else if (picture != null) shown[go.name] = picture;
             if (mesh != null) shown[go.name] = mesh.text;
         }
         return shown;

@@ -163,14 +163,14 @@ public static class Scene
         Face("tir3Mishen1", "tir3Stoika1", "mishenTir3", "mishen1", slide, new Vector3(0, 1.1f, 0));
 
         var r4 = Range("mishenTir4", 45, new Vector3(13.43f, 0, 13.43f));
-        var hub = Place(Part("mishenTir4", "osMisheni"), r4, new Vector3(0, 2, 0), Quaternion.identity).transform;
+        var hub = Place(Part("mishenTir4", "osMisheni"), r4, new Vector3(0, 2.1f, 0), Quaternion.identity).transform;
         for (int i = 1; i <= 3; i++)
         {
             double a = (i - 1) * 2 * Math.PI / 3;
             Face("tir4Mishen" + i, null, "mishenTir4", "mishen" + i, hub, new Vector3((float)Math.Sin(a), (float)Math.Cos(a), 0));
         }
         Box("tir4Osnova", hub, new Vector3(0, 0, 0.05f), new Vector3(0.3f, 0.3f, 0.05f));
-        Box("tir4Stoika", r4, new Vector3(0, 1, 0.1f), new Vector3(0.1f, 2, 0.05f));
+        Box("tir4Stoika", r4, new Vector3(0, 1.05f, 0.1f), new Vector3(0.1f, 2.1f, 0.05f));
 
         var r5 = Range("mishenTir5", 90, new Vector3(19, 0, 0));
         var pendulum = Place(Part("mishenTir5", "podvesMisheni"), r5, new Vector3(0, 3.5f, 0), Quaternion.identity).transform;

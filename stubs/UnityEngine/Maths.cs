@@ -245,9 +245,8 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random generator = new System.Random();
-
-        public static void InitState(int seed) { generator = new System.Random(seed); }
+        // The RANDOM_SEED environment variable, where set, fixes the sequence.
+        static readonly System.Random generator = int.TryParse(Environment.GetEnvironmentVariable("RANDOM_SEED"), out int seed) ? new System.Random(seed) : new System.Random();
 
         // From 0 to 1, both included.
         public static float value { get { return (float)(generator.Next() / (double)(int.MaxValue - 1)); } }
