@@ -12,12 +12,15 @@ public static class Program
 {
     static readonly CultureInfo C = CultureInfo.InvariantCulture;
 
+    static Dictionary<string, string> shown;
+    static Dictionary<GameObject, (Vector3, Vector3)> poses;
+
     public static int Main(string[] args)
     {
         TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
         Scene.Build();
-        var before = Screen();
-        var poses = Poses();
+        shown = Screen();
+        poses = Poses();
         string line;
         while (!Engine.QuitRequested && (line = input.ReadLine()) != null)
         {
@@ -31,20 +34,27 @@ public static class Program
             {
                 Console.WriteLine("? " + line);
             }
-            var after = Screen();
-            foreach (var kv in after)
-                if (!before.TryGetValue(kv.Key, out string old)) Console.WriteLine("+ " + kv.Key + Text(kv.Value));
-                else if (old != kv.Value) Console.WriteLine("~ " + kv.Key + Text(kv.Value));
-            foreach (var key in before.Keys.Where(k => !after.ContainsKey(k)))
-                Console.WriteLine("- " + key);
-            before = after;
-            var moved = Poses();
-            foreach (var kv in moved)
-                if (poses.TryGetValue(kv.Key, out var old) && old != kv.Value)
-                    Console.WriteLine("~ " + Path(kv.Key) + (old.Item1 != kv.Value.Item1 ? " moved to " + kv.Key.transform.position : "") + (old.Item2 != kv.Value.Item2 ? " turned to " + kv.Key.transform.eulerAngles : ""));
-            poses = moved;
+            Report();
         }
         return 0;
+    }
+
+    // What changed on screen since the last report: elements shown (+), hidden (-), texts changed,
+    // and 3D parts moved or turned (~).
+    static void Report()
+    {
+        var after = Screen();
+        foreach (var kv in after)
+            if (!shown.TryGetValue(kv.Key, out string old)) Console.WriteLine("+ " + kv.Key + Text(kv.Value));
+            else if (old != kv.Value) Console.WriteLine("~ " + kv.Key + Text(kv.Value));
+        foreach (var key in shown.Keys.Where(k => !after.ContainsKey(k)))
+            Console.WriteLine("- " + key);
+        shown = after;
+        var moved = Poses();
+        foreach (var kv in moved)
+            if (poses.TryGetValue(kv.Key, out var old) && old != kv.Value)
+                Console.WriteLine("~ " + Path(kv.Key) + (old.Item1 != kv.Value.Item1 ? " moved to " + kv.Key.transform.position : "") + (old.Item2 != kv.Value.Item2 ? " turned to " + kv.Key.transform.eulerAngles : ""));
+        poses = moved;
     }
 
     static string Text(string s) { return s == "" ? "" : ": " + s.Replace("\n", " | "); }
@@ -80,6 +90,8 @@ public static class Program
         Engine.Frame();
         Mouse(holdX, holdY);
         Frames(seconds);
+        // What shows while held, for a hold or a drag.
+        if (seconds > Engine.Step) Report();
         Engine.MouseHeld = false;
         Engine.Frame();
         Engine.MouseTarget = null;

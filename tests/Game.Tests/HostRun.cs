@@ -15,6 +15,20 @@ public sealed class HostRun : IDisposable
     // Turns from the centre one heading a tap.
     public static string[] Turn(string button, int taps) => Enumerable.Repeat(new[] { "tap " + button, "wait 0.7" }, taps).SelectMany(c => c).ToArray();
 
+    // Walks in and on to range 1 to 5 (points 3 to 7, headings 3 to 7).
+    public static string[] ToRange(int range) =>
+        [.. WalkIn, .. range < 3 ? Turn("knTurnLeft", 3 - range) : Turn("knTurnRight", range - 3), "tap knGoForward", "wait 3"];
+
+    // A hit's ring: 10 within 0.06 of the centre, one less each further 0.06, never under 1.
+    public static int Ring(double distance) => Math.Max(1, 11 - (int)Math.Ceiling(distance / 0.06));
+
+    // A value that "show NAME" printed last.
+    public static string Value(string output, string name)
+    {
+        var line = output.Split('\n').Last(l => l.StartsWith("  " + name + " = "));
+        return line[(name.Length + 5)..];
+    }
+
     // Heading 9 from the centre: the quit dialog, and quitting writes the prefs file.
     public static readonly string[] Quit = [.. Turn("knTurnLeft", 4), "tap knGoForward", "wait 3", "tap knQuitYes", "wait 2"];
 
