@@ -50,7 +50,7 @@ public class RangeTests
     public void EachOtherRangeScoresAHitOnItsOwnMovingTarget(int range, string wait, string aim, string target, string script, string moving)
     {
         using var host = new HostRun();
-        var output = host.Run([.. HostRun.ToRange(range), "tap distance10", wait, aim, "wait 3", "show " + script]);
+        var output = host.Run([.. HostRun.ToRange(range), "tap distance10", wait, aim, "wait 0.5", "wait 2.5", "show " + script]);
         var shot = output[output.IndexOf("sound: vistrelSound")..];
         var ring = HostRun.Ring(double.Parse(HostRun.Value(output, "allRast"), CultureInfo.InvariantCulture));
         Assert.Contains("~ " + target + "/strela moved", shot);
