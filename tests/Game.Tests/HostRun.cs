@@ -34,6 +34,14 @@ public sealed class HostRun : IDisposable
 
     public void WritePrefs(params string[] lines) => File.WriteAllLines(Prefs, lines);
 
+    // A prefs file as an earlier run saves it: the default progress, with the given keys changed.
+    public void WriteProgress(params string[] changed)
+    {
+        var keys = changed.Select(l => l[..l.IndexOf('=')]).ToHashSet();
+        string[] defaults = ["myCredits=0", "onPlechi_1=1", "onPricel_1=1", "stoitPlechi=1", "stoitPricel=1", "tir5_Record100=0"];
+        WritePrefs([.. defaults.Where(l => !keys.Contains(l[..l.IndexOf('=')])), .. changed]);
+    }
+
     public string Run(params string[] commands)
     {
         var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Host.dll"))

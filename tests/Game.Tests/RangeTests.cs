@@ -81,8 +81,7 @@ public class RangeTests
         Assert.Contains("  faza_Game = 1", locked);
         Assert.DoesNotContain("+ joyCentr", locked);
 
-        host.Run([.. HostRun.WalkIn, .. HostRun.Quit]);
-        host.WritePrefs([.. File.ReadAllLines(host.Prefs).Select(l => l == "tir1_Record10=0" ? "tir1_Record10=90" : l)]);
+        host.WriteProgress("tir1_Record10=90");
         var open = host.Run([.. HostRun.ToRange(1), "show", "tap distance20", "wait 2", "show uprTir1"]);
         Assert.DoesNotContain("  distClose20", open[open.IndexOf("player (")..open.IndexOf("uprTir1 active")]);
         Assert.Contains("  distance_Fire = 20", open);
