@@ -7,7 +7,8 @@ using UnityEngine;
 
 public static class Scene
 {
-    static readonly Type[] componentTypes = { typeof(GUITexture), typeof(GUIText), typeof(AudioSource), typeof(Camera), typeof(TextMesh) };
+    // What a script's own object is given; a Camera goes to the placeholders of a script that asks for one.
+    static readonly Type[] componentTypes = { typeof(GUITexture), typeof(GUIText), typeof(AudioSource), typeof(TextMesh) };
     public static readonly Dictionary<string, GameObject> byName = new Dictionary<string, GameObject>();
 
     // A script's object by its class name, else the first object of that name.
@@ -28,14 +29,14 @@ public static class Scene
         Engine.Reset();
         byName.Clear();
         var scripts = typeof(dvijPlayer).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !t.IsNested).ToList();
+        var used = scripts.ToDictionary(t => t, ComponentsUsed);
         // One object per script class, named after it, with the components that script gets;
         // inactive until its fields are joined, as a loaded scene is.
         foreach (var type in scripts)
         {
             var go = new GameObject(type.Name);
             go.SetActive(false);
-            var used = ComponentsUsed(type);
-            foreach (var ct in componentTypes.Where(used.Contains))
+            foreach (var ct in componentTypes.Where(used[type].Contains))
                 go.AddComponent(ct);
             go.AddComponent(type);
             if (go.GetComponent<GUITexture>() != null) go.GetComponent<GUITexture>().enabled = type == typeof(Zastavka);
@@ -45,13 +46,15 @@ public static class Scene
             byName[type.Name] = go;
         }
         foreach (var type in scripts)
-            JoinFields(byName[type.Name], type, ComponentsUsed(type).Contains(typeof(Camera)));
+            JoinFields(byName[type.Name], type, used[type].Contains(typeof(Camera)));
 
         var player = byName["dvijPlayer"].transform;
         player.localPosition = new Vector3(0, 1.6f, -18);
         Place(byName["arbalet"], player, new Vector3(0.15f, -0.06f, -0.13f), Quaternion.Euler(30, 0, 330));
         Place(byName["strela"], byName["arbalet"].transform, new Vector3(0, 0.005f, 0.67f), Quaternion.Euler(359.12f, 0, 0));
         Place(byName["monokol"], player, new Vector3(-0.1f, -0.1f, 0.05f), Quaternion.identity);
+        // The shop's crossbow preview waits at the start of its slide-in.
+        byName["crossbowDemo"].transform.localPosition = new Vector3(0, 0.5f, 1);
         Targets();
 
         foreach (var go in byName.Values.ToList())

@@ -1,8 +1,4 @@
-// Stand-in for the Boo runtime (Boo.Lang): only what the scripts call. Not the real library.
-namespace Boo.Lang
-{
-}
-
+// Stand-in for the Boo runtime (Boo.Lang, Boo.Lang.Runtime): only what the scripts call. Not the real library.
 namespace Boo.Lang.Runtime
 {
     public static class RuntimeServices
