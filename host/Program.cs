@@ -124,11 +124,7 @@ public static class Program
             case "click":
                 {
                     float x = w.Length > 2 ? F(w[1]) : 0.5f, y = w.Length > 2 ? F(w[2]) : 0.5f;
-                    Mouse(x, y);
-                    Engine.MouseHeld = true;
-                    Engine.Frame();
-                    Engine.MouseHeld = false;
-                    Engine.Frame();
+                    Press(null, x, y, x, y, Engine.Step);
                     break;
                 }
             case "key":
