@@ -9,7 +9,7 @@ public static class Scene
 {
     // What a script's own object is given; a Camera goes to the placeholders of a script that asks for one.
     static readonly Type[] componentTypes = { typeof(GUITexture), typeof(GUIText), typeof(AudioSource), typeof(TextMesh) };
-    public static readonly Dictionary<string, GameObject> byName = new Dictionary<string, GameObject>();
+    static readonly Dictionary<string, GameObject> byName = new Dictionary<string, GameObject>();
 
     // A script's object by its class name, else the first object of that name.
     public static GameObject Find(string name)
@@ -72,10 +72,7 @@ public static class Scene
             {
                 if (!byName.TryGetValue(f.Name, out GameObject target))
                 {
-                    target = new GameObject(f.Name);
-                    target.transform.parent = owner.transform;
-                    target.transform.localPosition = Vector3.zero;
-                    target.transform.localRotation = Quaternion.identity;
+                    target = Place(new GameObject(f.Name), owner.transform, Vector3.zero, Quaternion.identity);
                     if (givesCamera) target.AddComponent<Camera>();
                 }
                 f.SetValue(script, f.FieldType == typeof(GameObject) ? (object)target : target.transform);
@@ -122,7 +119,7 @@ public static class Scene
         t.parent = parent;
         t.localPosition = localPosition;
         t.localRotation = localRotation;
-        return t.gameObject;
+        return go;
     }
 
     static void Box(string name, Transform parent, Vector3 localPosition, Vector3 size)
