@@ -62,6 +62,9 @@ public class joyCentr : MonoBehaviour
             // use.
             nach_PozX = Input.mousePosition.x / screenW;
             nach_PozY = Input.mousePosition.y / screenH;			
+            // A release without a drag reads the press point, not the last drag's.
+            tek_PozX = tek_PozXK = nach_PozX;
+            tek_PozY = tek_PozYK = nach_PozY;
             transform.position = new Vector3(nach_PozX, transform.position.y, transform.position.z);
             transform.position = new Vector3(transform.position.x, nach_PozY, transform.position.z);
             // Keeps the ring (joyStrelki) centred on the same point as the knob.

@@ -16,7 +16,7 @@ public class textFinishShoot : MonoBehaviour {
 		screenW = Screen.width; //ширина экрана
 		koefW = screenW / 800; //горизонтальный коэффициент
 		// Width factor only, so the 383x48 message keeps its proportions.
-		GetComponent<GUITexture>().pixelInset = new Rect(-181 * koefW, -24 * koefW, 383 * koefW, 48 * koefW); //устанавливаем размер объекта в пиксельном формате
+		GetComponent<GUITexture>().pixelInset = new Rect(-191 * koefW, -24 * koefW, 383 * koefW, 48 * koefW); //устанавливаем размер объекта в пиксельном формате
 	}
 
 	void Update () {

@@ -28,10 +28,10 @@ public class textFinishYes : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Unlike the No button, the shown state is not checked, so a release on a hidden button still
-	/// sends the command and plays the click.
+	/// As on the No button, the shown state is checked, so a release on a hidden button does nothing.
 	/// </summary>
 	void OnMouseUp () {
+		if (sost_Knopki_Tek == false) return;
 		// Positions 3 to 7 map to ranges Tir1 to Tir5; other positions send nothing.
 		if (dvijPlayer.playerPosition == 3) uprTir1.komandaExitTir = 1; //команда на возвращение в сцену Tir1
 		if (dvijPlayer.playerPosition == 4) uprTir2.komandaExitTir = 1; //команда на возвращение в сцену Tir2

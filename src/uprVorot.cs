@@ -30,7 +30,7 @@ public class uprVorot : MonoBehaviour {
 			StvorP.transform.Rotate(new Vector3(0,0,0-shag), Space.Self);
 
 			ugolStvorVorot = ugolStvorVorot + shag;
-			if (ugolStvorVorot >= 120){UprVorot = 2;};
+			if (ugolStvorVorot >= 120){UprVorot = 0;};
 		}
 	
 		if (UprVorot == 2){shag = 0; UprVorot = 4;};
