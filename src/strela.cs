@@ -54,7 +54,8 @@ public class strela : MonoBehaviour {
 	
 	public void Update () {
 
-		// The parent check makes this a one-time reset per reload rather than every frame.
+		// A Transform never equals the crossbow GameObject, so this runs every frame while loaded and
+		// keeps the launch angle in step with the limbs now fitted.
 		if (mestoStrela == 1 && this.transform.parent != arbalet){
 			// Higher stoitPlechi gives a flatter launch angle here and a higher launch speed at
 			// release; outside 1 to 6 the previous angle stays.
