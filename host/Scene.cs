@@ -140,10 +140,7 @@ public static class Scene
     // along the line of fire and the faces look back at the player.
     static Transform Range(string name, float yaw, Vector3 position)
     {
-        var t = byName[name].transform;
-        t.localPosition = position;
-        t.localRotation = Quaternion.Euler(0, yaw, 0);
-        return t;
+        return Place(byName[name], null, position, Quaternion.Euler(0, yaw, 0)).transform;
     }
 
     static void Targets()
