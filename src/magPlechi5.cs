@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shop item for shoulder set 5, priced at 6000 coins. All state is static, so every instance

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shop item for shoulder set 6, priced at 12000 coins. All state is static, so every instance

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Scope 1 shop item. It has no price check; only the owned prompt is ever shown for it.

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Scope 2 shop item, priced at 1500 coins. All state is static and shared by every instance.
