@@ -20,7 +20,7 @@ public class Zastavka : MonoBehaviour {
         // of (-800, -480, 1600, 960), which fills the screen around its centre.
         this.koefW = this.screenW / 800;
         this.koefH = this.screenH / 480;
-        ((GUITexture)GetComponent(typeof(GUITexture))).pixelInset = new Rect(-400 * this.koefW, -240 * this.koefH, 800 * this.koefW, 480 * this.koefH);
+        GetComponent<GUITexture>().pixelInset = new Rect(-400 * this.koefW, -240 * this.koefH, 800 * this.koefW, 480 * this.koefH);
     }
     public virtual new void Update()
     {
@@ -31,7 +31,7 @@ public class Zastavka : MonoBehaviour {
         }
         if (this.zadZastavki >= 3)
         {
-            if (((GUITexture)GetComponent(typeof(GUITexture))).enabled == da)
+            if (GetComponent<GUITexture>().enabled == da)
             {
                 // The timer is clamped so the 3-second check stays true while the fade runs.
                 this.zadZastavki = 3;
@@ -40,7 +40,7 @@ public class Zastavka : MonoBehaviour {
                 if (this.alpha_Zastavki <= 0)
                 {
                     this.alpha_Zastavki = 0;
-                    ((GUITexture)GetComponent(typeof(GUITexture))).enabled = false;
+                    GetComponent<GUITexture>().enabled = false;
                     // This is set only once, because the texture is disabled in the same step and
                     // the fade branch then stops running.
                     dvijPlayer.startFonSound = true;

@@ -25,21 +25,21 @@ public class ball100m : MonoBehaviour {
         this.screenH = Screen.height;
         this.koefW = this.screenW / 800;
         this.koefH = this.screenH / 480;
-        ((GUIText)GetComponent(typeof(GUIText))).fontSize = (int)(18 * this.koefW);
-        Vector2 offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+        GetComponent<GUIText>().fontSize = (int)(18 * this.koefW);
+        Vector2 offset = GetComponent<GUIText>().pixelOffset;
         offset.y = 50 * this.koefH;
-        ((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+        GetComponent<GUIText>().pixelOffset = offset;
         // Re-reading pixelOffset keeps the y value just written, so both axes are kept.
-        offset = ((GUIText)GetComponent(typeof(GUIText))).pixelOffset;
+        offset = GetComponent<GUIText>().pixelOffset;
         offset.x = 328 * this.koefW;
-        ((GUIText)GetComponent(typeof(GUIText))).pixelOffset = offset;
+        GetComponent<GUIText>().pixelOffset = offset;
     }
     public virtual new void Update()
     {
         var da = true;
         if (ball100m.sost_Text_New != this.sost_Text_Tek)
         {
-            ((GUIText)GetComponent(typeof(GUIText))).enabled = ball100m.sost_Text_New;
+            GetComponent<GUIText>().enabled = ball100m.sost_Text_New;
             this.sost_Text_Tek = ball100m.sost_Text_New;
         }
         if (this.sost_Text_Tek == da)
