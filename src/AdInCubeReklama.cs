@@ -12,12 +12,6 @@ public class AdInCubeReklama : MonoBehaviour {
     public static bool BannerOff;
     [System.NonSerialized]
     public static bool FullscreenOn;
-    public AdInCubeReklama()
-    {
-    }
-    static AdInCubeReklama()
-    {
-    }
     public virtual new void Start()
     {
         // The key must be set before the interstitial and the banner are initialised below.
@@ -49,8 +43,5 @@ public class AdInCubeReklama : MonoBehaviour {
                 AdinCube.Interstitial.Show();
             AdInCubeReklama.FullscreenOn = false;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

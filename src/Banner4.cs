@@ -2,9 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class Banner4 : MonoBehaviour {
-    public Banner4()
-    {
-    }
     /// <summary>
     /// Opens the store developer page, but only when dvijPlayer.playerPosition is 1.
     /// </summary>
@@ -14,8 +11,5 @@ public class Banner4 : MonoBehaviour {
         {
             Application.OpenURL("https://play.google.com/store/apps/developer?id=Demo+Author");
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -2,9 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class Banner5 : MonoBehaviour {
-    public Banner5()
-    {
-    }
     /// <summary>
     /// Opens the store developer page, but only when dvijPlayer.playerPosition is 1.
     /// </summary>
@@ -14,8 +11,5 @@ public class Banner5 : MonoBehaviour {
         {
             Application.OpenURL("https://play.google.com/store/apps/developer?id=Sample+Studio");
         }
-    }
-    public virtual void Main()
-    {
     }
 }

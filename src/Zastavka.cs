@@ -51,7 +51,4 @@ public class Zastavka : MonoBehaviour {
             }
         }
     }
-    public virtual void Main()
-    {
-    }
 }

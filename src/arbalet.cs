@@ -45,9 +45,6 @@ public class arbalet : MonoBehaviour {
         this.pozArbPod = new UnityEngine.Vector3(0f, -0.05f, -0.13f);
         this.pozArbOp = new UnityEngine.Vector3(0.15f, -0.06f, -0.13f);
     }
-    static arbalet()
-    {
-    }
     public virtual new void Start()
     {
     }
@@ -470,8 +467,5 @@ public class arbalet : MonoBehaviour {
             if (this.pozArb == this.pozArbPod)
                 arbalet.arbaletVistrel = 0;
         }
-    }
-    public virtual void Main()
-    {
     }
 }

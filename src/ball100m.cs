@@ -13,12 +13,6 @@ public class ball100m : MonoBehaviour {
     private float screenH;
     private float koefW;
     private float koefH;
-    public ball100m()
-    {
-    }
-    static ball100m()
-    {
-    }
     public virtual new void Start()
     {
         this.screenW = Screen.width;
@@ -89,8 +83,5 @@ public class ball100m : MonoBehaviour {
                 }
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

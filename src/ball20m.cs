@@ -13,12 +13,6 @@ public class ball20m : MonoBehaviour {
     private float screenH;
     private float koefW;
     private float koefH;
-    public ball20m()
-    {
-    }
-    static ball20m()
-    {
-    }
     public virtual new void Start()
     {
         this.screenW = Screen.width;
@@ -88,8 +82,5 @@ public class ball20m : MonoBehaviour {
                 }
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

@@ -13,12 +13,6 @@ public class ball30m : MonoBehaviour {
     private float screenH;
     private float koefW;
     private float koefH;
-    public ball30m()
-    {
-    }
-    static ball30m()
-    {
-    }
     public virtual new void Start()
     {
         this.screenW = Screen.width;
@@ -88,8 +82,5 @@ public class ball30m : MonoBehaviour {
                 }
             }
         }
-    }
-    public virtual void Main()
-    {
     }
 }

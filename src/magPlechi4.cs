@@ -96,8 +96,4 @@ public class magPlechi4 : MonoBehaviour
 		transform.localPosition = new Vector3(0, 1.2f, 1.5f);
 		transform.Rotate( new Vector3(0, 0, 90 * Time.deltaTime) , Space.Self);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

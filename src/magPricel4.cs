@@ -95,8 +95,4 @@ public class magPricel4 : MonoBehaviour
 		transform.localPosition = new Vector3(0, 0.55f, 1.55f);
 		transform.Rotate( new Vector3(0, 0, 90 * Time.deltaTime) , Space.Self);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

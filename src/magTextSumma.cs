@@ -9,8 +9,4 @@ public class magTextSumma : MonoBehaviour
 		// Rebuilt every frame, so balance changes show at once without any notification.
 		gameObject.GetComponent<TextMesh>().text = "Your Coins" + "\n" + dataCentr.myCredits.ToString();
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -14,8 +14,4 @@ public class magTextVideo : MonoBehaviour
 	public virtual void Update()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

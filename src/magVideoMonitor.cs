@@ -22,8 +22,4 @@ public class magVideoMonitor : MonoBehaviour
 			Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.crossbowshootingsim");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

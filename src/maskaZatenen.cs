@@ -38,8 +38,4 @@ public class maskaZatenen : MonoBehaviour
 			sost_Maska_Tek = sost_Maska_New;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -31,8 +31,4 @@ public class mishenTir1 : MonoBehaviour
 		mish10Y = 1.1f + transform.position.y;
 		mish10Z = transform.position.z;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

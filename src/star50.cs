@@ -210,8 +210,4 @@ public class star50 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -209,8 +209,4 @@ public class star60 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -209,8 +209,4 @@ public class star70 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

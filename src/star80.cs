@@ -209,8 +209,4 @@ public class star80 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -336,11 +336,5 @@ public class uprTir1 : MonoBehaviour
       }
     }
   }
-
-  public void Main() {
-  }
-  
-  public uprTir1() {
-  }
   
 }

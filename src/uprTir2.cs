@@ -335,11 +335,5 @@ public class uprTir2 : MonoBehaviour
       }
     }
   }
-
-  public void Main() {
-  }
-  
-  public uprTir2() {
-  }
   
 }
