@@ -12,14 +12,14 @@ public class AdInCubeReklama : MonoBehaviour {
     public static bool BannerOff;
     [System.NonSerialized]
     public static bool FullscreenOn;
-    public virtual new void Start()
+    public virtual void Start()
     {
         // The key must be set before the interstitial and the banner are initialised below.
         AdinCube.SetAndroidAppKey("YOUR_ADINCUBE_APP_KEY");
         AdinCube.Interstitial.Init();
         AdinCube.Banner.Load(AdinCube.Banner.Size.Banner, AdinCube.Banner.Position.Top);
     }
-    public virtual new void Update()
+    public virtual void Update()
     {
         var da = true;
         if (AdInCubeReklama.BannerOn == da)

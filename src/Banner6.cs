@@ -5,7 +5,7 @@ public class Banner6 : MonoBehaviour {
     /// <summary>
     /// Opens the store developer page, but only when dvijPlayer.playerPosition is 1.
     /// </summary>
-    public virtual new void OnMouseDown()
+    public virtual void OnMouseDown()
     {
         if (dvijPlayer.playerPosition == 1)
         {

@@ -12,7 +12,7 @@ public class Zastavka : MonoBehaviour {
     private float screenH;
     private float koefW;
     private float koefH;
-    public virtual new void Start()
+    public virtual void Start()
     {
         this.screenW = Screen.width;
         this.screenH = Screen.height;
@@ -22,7 +22,7 @@ public class Zastavka : MonoBehaviour {
         this.koefH = this.screenH / 480;
         GetComponent<GUITexture>().pixelInset = new Rect(-400 * this.koefW, -240 * this.koefH, 800 * this.koefW, 480 * this.koefH);
     }
-    public virtual new void Update()
+    public virtual void Update()
     {
         var da = true;
         if (this.zadZastavki < 3)

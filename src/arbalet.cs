@@ -45,10 +45,10 @@ public class arbalet : MonoBehaviour {
         this.pozArbPod = new UnityEngine.Vector3(0f, -0.05f, -0.13f);
         this.pozArbOp = new UnityEngine.Vector3(0.15f, -0.06f, -0.13f);
     }
-    public virtual new void Start()
+    public virtual void Start()
     {
     }
-    public virtual new void Update()
+    public virtual void Update()
     {
         // Order matters: the visuals read arbaletVzveden before Polojenie and Vistrel change it,
         // so a change shows one frame later.
@@ -61,7 +61,7 @@ public class arbalet : MonoBehaviour {
     /// Exactly one sight object, the one matching dataCentr.stoitPricel, stays active. Any other
     /// value hides all five.
     /// </summary>
-    public virtual new void PricelActive()
+    public virtual void PricelActive()
     {
         var da = true;
         // activeSelf is checked first so SetActive is called only on a real change.
@@ -140,7 +140,7 @@ public class arbalet : MonoBehaviour {
     /// For the fitted limbs (stoitPlechi 1 to 6), the N object shows while arbaletVzveden is true
     /// and the O object otherwise. The limbs not fitted are hidden.
     /// </summary>
-    public virtual new void PlechiActive()
+    public virtual void PlechiActive()
     {
         var da = true;
         if (dataCentr.stoitPlechi == 1)
@@ -360,7 +360,7 @@ public class arbalet : MonoBehaviour {
             }
         }
     }
-    public virtual new void Polojenie()
+    public virtual void Polojenie()
     {
         if (arbalet.komandaPodnimi == 1)
         {
@@ -445,7 +445,7 @@ public class arbalet : MonoBehaviour {
             }
         }
     }
-    public virtual new void Vistrel()
+    public virtual void Vistrel()
     {
         if (arbalet.arbaletVistrel == 1)
         {

@@ -13,7 +13,7 @@ public class ball100m : MonoBehaviour {
     private float screenH;
     private float koefW;
     private float koefH;
-    public virtual new void Start()
+    public virtual void Start()
     {
         this.screenW = Screen.width;
         this.screenH = Screen.height;
@@ -28,7 +28,7 @@ public class ball100m : MonoBehaviour {
         offset.x = 328 * this.koefW;
         GetComponent<GUIText>().pixelOffset = offset;
     }
-    public virtual new void Update()
+    public virtual void Update()
     {
         var da = true;
         if (ball100m.sost_Text_New != this.sost_Text_Tek)

@@ -13,7 +13,7 @@ public class ball10m : MonoBehaviour {
     private float screenH;
     private float koefW;
     private float koefH;
-    public virtual new void Start()
+    public virtual void Start()
     {
         this.screenW = Screen.width;
         this.screenH = Screen.height;
@@ -27,7 +27,7 @@ public class ball10m : MonoBehaviour {
         offset.x = -212 * this.koefW;
         GetComponent<GUIText>().pixelOffset = offset;
     }
-    public virtual new void Update()
+    public virtual void Update()
     {
         var da = true;
         if (ball10m.sost_Text_New != this.sost_Text_Tek)
