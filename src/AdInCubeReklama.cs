@@ -4,13 +4,9 @@ using UnityEngine;
 /// Static flags are one-shot requests that other scripts set. Update acts on each one once and
 /// clears it.
 /// </summary>
-[System.Serializable]
 public class AdInCubeReklama : MonoBehaviour {
-    [System.NonSerialized]
     public static bool BannerOn;
-    [System.NonSerialized]
     public static bool BannerOff;
-    [System.NonSerialized]
     public static bool FullscreenOn;
     public virtual void Start()
     {

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class Banner1 : MonoBehaviour {
     /// <summary>
     /// Opens the store developer page, but only when dvijPlayer.playerPosition is 1.

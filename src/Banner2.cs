@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class Banner2 : MonoBehaviour {
     /// <summary>
     /// Opens the store developer page, but only when dvijPlayer.playerPosition is 1.

@@ -4,7 +4,6 @@ using UnityEngine;
 /// The splash stays opaque for 3 seconds, then fades out over 2 seconds and signals the background
 /// sound to start.
 /// </summary>
-[System.Serializable]
 public class Zastavka : MonoBehaviour {
     private float zadZastavki;
     private float alpha_Zastavki = 1;

@@ -4,7 +4,6 @@ using UnityEngine;
 /// Drives the crossbow each frame: the fitted sight, the limbs, raising and lowering, and the shot
 /// recoil. The static fields are the commands and state shared with other scripts.
 /// </summary>
-[System.Serializable]
 public class arbalet : MonoBehaviour {
     public AudioClip vistrelSound;
     public GameObject pricel1;
@@ -24,13 +23,9 @@ public class arbalet : MonoBehaviour {
     public GameObject plechi5N;
     public GameObject plechi6O;
     public GameObject plechi6N;
-    [System.NonSerialized]
     public static int arbaletVistrel;
-    [System.NonSerialized]
     public static bool arbaletVzveden;
-    [System.NonSerialized]
     public static int komandaPodnimi;
-    [System.NonSerialized]
     public static bool blokArbalet;
     private UnityEngine.Vector3 pozArb;
     private UnityEngine.Vector3 pozArbPod;

@@ -4,9 +4,7 @@ using UnityEngine;
 /// Shows the 100 m drop value for the fitted limbs. Visibility follows the static sost_Text_New,
 /// and the enabled state is changed only when it differs from the cached one.
 /// </summary>
-[System.Serializable]
 public class ball100m : MonoBehaviour {
-    [System.NonSerialized]
     public static bool sost_Text_New;
     private bool sost_Text_Tek;
     private float screenW;

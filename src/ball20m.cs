@@ -4,9 +4,7 @@ using UnityEngine;
 /// Shows the 20 m drop value, which is "0" for every limb set from 1 to 6. Visibility follows the
 /// static sost_Text_New.
 /// </summary>
-[System.Serializable]
 public class ball20m : MonoBehaviour {
-    [System.NonSerialized]
     public static bool sost_Text_New;
     private bool sost_Text_Tek;
     private float screenW;

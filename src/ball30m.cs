@@ -4,9 +4,7 @@ using UnityEngine;
 /// Shows the 30 m drop value for the fitted limbs. Visibility follows the static sost_Text_New,
 /// applied only on a change.
 /// </summary>
-[System.Serializable]
 public class ball30m : MonoBehaviour {
-    [System.NonSerialized]
     public static bool sost_Text_New;
     private bool sost_Text_Tek;
     private float screenW;

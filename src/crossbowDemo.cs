@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class crossbowDemo : MonoBehaviour {
     public static bool crossbow_View_New = false;
     bool crossbow_View_Tek = false;

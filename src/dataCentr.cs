@@ -4,7 +4,6 @@ using UnityEngine;
 /// Holds all progress in statics so any script can read it without a reference. One instance in the
 /// scene moves the statics to and from PlayerPrefs.
 /// </summary>
-[System.Serializable]
 public class dataCentr : MonoBehaviour {
     /// <summary>
     /// Other scripts set these flags to ask for a save or load. The work is done on this object's

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class distClose100 : MonoBehaviour {
     public static bool sost_Close_New = false;
     bool sost_Close_Tek = false;

@@ -1,16 +1,13 @@
 using UnityEngine;
-using System;
 
 /// <summary>
 /// Button that picks the 60 distance at the station the player stands at. The shorter distance's
 /// record must be high enough for the choice to take effect.
 /// </summary>
-[Serializable]
 public class distance60 : MonoBehaviour
 {
     public AudioClip clickSound;
 
-    [NonSerialized]
     public static bool sost_Knopki_New;
     private bool sost_Knopki_Tek;
 

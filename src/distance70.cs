@@ -1,16 +1,13 @@
 using UnityEngine;
-using System;
 
 /// <summary>
 /// Button that picks the 70 distance at the player's current station. The 60 record must clear the
 /// station's threshold.
 /// </summary>
-[Serializable]
 public class distance70 : MonoBehaviour
 {
     public AudioClip clickSound;
 
-    [NonSerialized]
     public static bool sost_Knopki_New;
     private bool sost_Knopki_Tek;
 

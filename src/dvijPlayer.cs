@@ -1,5 +1,4 @@
 using UnityEngine;
-using System;
 
 /// <summary>
 /// Moves the player between range points as a state machine. playerPosition is where the player
@@ -7,7 +6,6 @@ using System;
 /// queued by the buttons. playerNapr is the heading, and it also names the point that a forward
 /// move from position 1 goes to.
 /// </summary>
-[Serializable]
 public class dvijPlayer : MonoBehaviour
 {
     public GameObject arbalet;
@@ -18,15 +16,12 @@ public class dvijPlayer : MonoBehaviour
     /// </summary>
     private float speedShag = 5f;
 	private float speedRotation = 90f;
-    [NonSerialized]
     public static bool startFonSound;
     private float timerZad;
     public AudioClip shagSound;
 
     private int playerNapr;
-    [NonSerialized]
     public static int playerPosition;
-    [NonSerialized]
     public static int komDvijenie;
     private int playerDvijenie;
 

@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shows the current score on a backing texture. The static sost_Object_New is the switch other
 /// scripts set, and this script also drives the indScoreKontur shadow copy.
 /// </summary>
-[Serializable]
 public class indScore : MonoBehaviour
 {
     public void Start()
@@ -44,7 +42,6 @@ public class indScore : MonoBehaviour
         }
     }
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

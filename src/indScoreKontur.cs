@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shadow copy of the score text. It is enabled and disabled through indScore, which copies its own
 /// flag into this static.
 /// </summary>
-[Serializable]
 public class indScoreKontur : MonoBehaviour
 {
     public void Start()
@@ -43,7 +41,6 @@ public class indScoreKontur : MonoBehaviour
         }
     }
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shows the number of arrows left on a backing texture. It also switches its indStrelaKontur
 /// shadow copy whenever its own visibility changes.
 /// </summary>
-[Serializable]
 public class indStrela : MonoBehaviour
 {
     public void Start()
@@ -43,7 +41,6 @@ public class indStrela : MonoBehaviour
         }
     }
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

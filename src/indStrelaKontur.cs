@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shadow copy of the arrow count. Its flag is set by indStrela rather than directly.
 /// </summary>
-[Serializable]
 public class indStrelaKontur : MonoBehaviour
 {
     public void Start()
@@ -42,7 +40,6 @@ public class indStrelaKontur : MonoBehaviour
         }
     }
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// First of five rating stars. When it is shown it falls into place from above and plays the coin
 /// sound once it lands.
 /// </summary>
-[Serializable]
 public class indTabStar1 : MonoBehaviour
 {
     public void Start()
@@ -60,7 +58,6 @@ public class indTabStar1 : MonoBehaviour
 
     private int Sdvig;
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Second rating star, at x -128. It behaves the same as the other stars.
 /// </summary>
-[Serializable]
 public class indTabStar2 : MonoBehaviour
 {
     public void Start()
@@ -58,7 +56,6 @@ public class indTabStar2 : MonoBehaviour
 
     private int Sdvig;
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Third rating star, centred at x -42 so that it spans the middle of the row. Otherwise it behaves
 /// like the others.
 /// </summary>
-[Serializable]
 public class indTabStar3 : MonoBehaviour
 {
     public void Start()
@@ -58,7 +56,6 @@ public class indTabStar3 : MonoBehaviour
 
     private int Sdvig;
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

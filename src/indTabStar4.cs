@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Fourth rating star, at x 44. It follows the same drop and sound sequence as the other stars.
 /// </summary>
-[Serializable]
 public class indTabStar4 : MonoBehaviour
 {
     public void Start()
@@ -56,7 +54,6 @@ public class indTabStar4 : MonoBehaviour
 
     private int Sdvig;
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Fifth and rightmost rating star, at x 130. It shares the drop behaviour of the other stars.
 /// </summary>
-[Serializable]
 public class indTabStar5 : MonoBehaviour
 {
     public void Start()
@@ -58,7 +56,6 @@ public class indTabStar5 : MonoBehaviour
 
     private int Sdvig;
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Counts up the coins earned, from zero to dataCentr.dop_Coints, after the results panel opens.
 /// </summary>
-[Serializable]
 public class indTabloCoins : MonoBehaviour
 {
     public void Start()
@@ -94,7 +92,6 @@ public class indTabloCoins : MonoBehaviour
         }
     }
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shows the final score on the results panel, above the coin counter (y 116 against 58).
 /// </summary>
-[Serializable]
 public class indTabloScore : MonoBehaviour
 {
     public void Start()
@@ -41,7 +39,6 @@ public class indTabloScore : MonoBehaviour
         }
     }
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

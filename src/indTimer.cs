@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shows the round time left on a backing texture and keeps its indTimerKontur shadow copy in step.
 /// </summary>
-[Serializable]
 public class indTimer : MonoBehaviour
 {
     public void Start()
@@ -41,7 +39,6 @@ public class indTimer : MonoBehaviour
         }
     }
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shadow copy of the round timer. Its visibility is driven by indTimer.
 /// </summary>
-[Serializable]
 public class indTimerKontur : MonoBehaviour
 {
     public void Start()
@@ -42,7 +40,6 @@ public class indTimerKontur : MonoBehaviour
         }
     }
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

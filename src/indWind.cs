@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shows wind strength as a number, with a texture giving the direction. It also switches its
 /// indWindKontur shadow copy.
 /// </summary>
-[Serializable]
 public class indWind : MonoBehaviour
 {
     public void Start()
@@ -62,7 +60,6 @@ public class indWind : MonoBehaviour
 
     public Texture2D wind0;
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shadow copy of the wind strength. Its flag is set by indWind.
 /// </summary>
-[Serializable]
 public class indWindKontur : MonoBehaviour
 {
     public void Start()
@@ -42,7 +40,6 @@ public class indWindKontur : MonoBehaviour
         }
     }
 
-    [NonSerialized]
     public static bool sost_Object_New;
 
     private bool sost_Object_Tek;

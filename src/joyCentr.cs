@@ -4,13 +4,10 @@ using UnityEngine;
 /// On-screen aim stick: press re-centres it under the finger, drag turns the aim, release fires
 /// unless it ends in the bottom-left corner.
 /// </summary>
-[System.Serializable]
 public class joyCentr : MonoBehaviour
 {
-	[System.NonSerialized]
     public static bool sost_Object_New = false;
     bool sost_Object_Tek;
-    [System.NonSerialized]
     public static bool navedenie = false;
     float nach_PozX = 0.8f;
     float nach_PozY = 0.3f;	
@@ -18,13 +15,9 @@ public class joyCentr : MonoBehaviour
     float tek_PozYK = 0.3f;	
     float tek_PozX = 0.8f;
     float tek_PozY = 0.3f;		
-	[System.NonSerialized]
     public static float otkl_JoyX = 0;
-	[System.NonSerialized]
     public static float otkl_JoyY = 0;		
-	[System.NonSerialized]
     public static float tekDobUgolX = 0;
-	[System.NonSerialized]
     public static float tekDobUgolY = 0;	
     float screenW;
     float screenH;

@@ -4,15 +4,11 @@ using UnityEngine;
 /// Outer ring of the aim stick; its position is owned by joyCentr through the static nach_PozX and
 /// nach_PozY.
 /// </summary>
-[System.Serializable]
 public class joyStrelki : MonoBehaviour
 {
-	[System.NonSerialized]
     public static bool sost_Object_New = false;
     bool sost_Object_Tek;
-	[System.NonSerialized]
     public static float nach_PozX = 0.8f;
-	[System.NonSerialized]
     public static float nach_PozY = 0.3f;	
     float screenW;
     float koefW;

@@ -3,10 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Forward button; shown by default, unlike the other buttons.
 /// </summary>
-[System.Serializable]
 public class knGoForward : MonoBehaviour
 {
-	[System.NonSerialized]
     public static bool sost_Knopki_New = true;
     bool sost_Knopki_Tek;
     float screenW;

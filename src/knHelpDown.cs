@@ -3,10 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Help-screen button that fades in and out instead of switching instantly.
 /// </summary>
-[System.Serializable]
 public class knHelpDown : MonoBehaviour
 {
-	[System.NonSerialized]
     public static bool sost_Knopki_New = false;
     bool sost_Knopki_Tek;
     float alpha_Knopki = 0;

@@ -3,10 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Same fade behaviour as knHelpDown, but sends command 2 to uprHelp.
 /// </summary>
-[System.Serializable]
 public class knHelpUp : MonoBehaviour
 {
-	[System.NonSerialized]
     public static bool sost_Knopki_New = false;
     bool sost_Knopki_Tek;
     float alpha_Knopki = 0;

@@ -3,11 +3,9 @@ using UnityEngine;
 /// <summary>
 /// "No" button of the quit dialog; also closes the dialog on the Escape key while it is shown.
 /// </summary>
-[System.Serializable]
 public class knQuitNo : MonoBehaviour
 {
     public AudioClip clickSound;	
-	[System.NonSerialized]
     public static bool sost_Knopki_New = false;
     bool sost_Knopki_Tek;
     float screenW;

@@ -4,11 +4,9 @@ using UnityEngine;
 /// <summary>
 /// "Yes" button of the quit dialog: hides the dialog, then quits after a delay.
 /// </summary>
-[System.Serializable]
 public class knQuitYes : MonoBehaviour
 {
     public AudioClip clickSound;	
-	[System.NonSerialized]
     public static bool sost_Knopki_New = false;
     bool sost_Knopki_Tek;
     float screenW;

@@ -3,10 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Turn-left button: command 3 is sent every frame while held, and 0 on release.
 /// </summary>
-[System.Serializable]
 public class knTurnLeft : MonoBehaviour
 {
-	[System.NonSerialized]
     public static bool sost_Knopki_New = false;
     bool sost_Knopki_Tek;
     float screenW;

@@ -3,10 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Turn-right button: command 4 every frame while held, 0 on release.
 /// </summary>
-[System.Serializable]
 public class knTurnRight : MonoBehaviour
 {
-	[System.NonSerialized]
     public static bool sost_Knopki_New = false;
     bool sost_Knopki_Tek;
     float screenW;

@@ -3,15 +3,11 @@ using UnityEngine;
 /// <summary>
 /// Shop item that opens the ballistic display when tapped.
 /// </summary>
-[System.Serializable]
 public class magBalistikMonitor : MonoBehaviour
 {
     public AudioClip clickSound;	
-	[System.NonSerialized]
     public static bool object_Active = false;
-	[System.NonSerialized]
     public static bool object_Vibran = false;
-	[System.NonSerialized]
     public static bool kom_StopPokupka = false;
     public virtual void Update()
     {

@@ -3,15 +3,11 @@ using UnityEngine;
 /// <summary>
 /// Shop item for the first limbs; only an owned state is shown, no price check is made.
 /// </summary>
-[System.Serializable]
 public class magPlechi1 : MonoBehaviour
 {
     public AudioClip clickSound;	
-	[System.NonSerialized]
     public static bool object_Active = false;
-	[System.NonSerialized]
     public static bool object_Vibran = false;
-	[System.NonSerialized]
     public static bool kom_StopPokupka = false;
 
     public virtual void Update()

@@ -3,15 +3,11 @@ using UnityEngine;
 /// <summary>
 /// Shop item priced at 1000 credits; shows buy, owned or no-money state while selected.
 /// </summary>
-[System.Serializable]
 public class magPlechi2 : MonoBehaviour
 {
     public AudioClip clickSound;	
-	[System.NonSerialized]
     public static bool object_Active = false;
-	[System.NonSerialized]
     public static bool object_Vibran = false;
-	[System.NonSerialized]
     public static bool kom_StopPokupka = false;
 
     public virtual void Update()

@@ -3,15 +3,11 @@ using UnityEngine;
 /// <summary>
 /// Shop item priced at 2000 credits; same state display as magPlechi2.
 /// </summary>
-[System.Serializable]
 public class magPlechi3 : MonoBehaviour
 {
     public AudioClip clickSound;	
-	[System.NonSerialized]
     public static bool object_Active = false;
-	[System.NonSerialized]
     public static bool object_Vibran = false;
-	[System.NonSerialized]
     public static bool kom_StopPokupka = false;
 
     public virtual void Update()

@@ -1,22 +1,17 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shop item for shoulder set 4, priced at 3000 coins. All state is static, so every instance
 /// shares one selection flag.
 /// </summary>
-[Serializable]
 public class magPlechi4 : MonoBehaviour
 {
 	public AudioClip clickSound;
 
-	[NonSerialized]
 	public static bool object_Active = false;
 
-	[NonSerialized]
 	public static bool object_Vibran = false;
 
-	[NonSerialized]
 	public static bool kom_StopPokupka = false;
 	public virtual void Update()
 	{

@@ -1,21 +1,16 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Scope 1 shop item. It has no price check; only the owned prompt is ever shown for it.
 /// </summary>
-[Serializable]
 public class magPricel1 : MonoBehaviour
 {
 	public AudioClip clickSound;
 
-	[NonSerialized]
 	public static bool object_Active = false;
 
-	[NonSerialized]
 	public static bool object_Vibran = false;
 
-	[NonSerialized]
 	public static bool kom_StopPokupka = false;
 	public virtual void Update()
 	{

@@ -1,21 +1,16 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Scope 5 shop item, priced at 8000 coins. All state is static and shared by every instance.
 /// </summary>
-[Serializable]
 public class magPricel5 : MonoBehaviour
 {
 	public AudioClip clickSound;
 
-	[NonSerialized]
 	public static bool object_Active = false;
 
-	[NonSerialized]
 	public static bool object_Vibran = false;
 
-	[NonSerialized]
 	public static bool kom_StopPokupka = false;
 	public virtual void Update()
 	{

@@ -1,7 +1,5 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class magTextSumma : MonoBehaviour
 {
 	public virtual void Update()

@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Every method here is empty, so attaching it has no effect.
 /// </summary>
-[Serializable]
 public class magTextVideo : MonoBehaviour
 {
 	public virtual void Start()

@@ -1,12 +1,9 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class magVideoMonitor : MonoBehaviour
 {
 	public AudioClip clickSound;
 
-	[NonSerialized]
 	public static bool object_Active = false;
 	public virtual void Update()
 	{

@@ -1,10 +1,7 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class maskaZatenen : MonoBehaviour
 {
-	[NonSerialized]
 	public static bool sost_Maska_New = false;
 
 	private bool sost_Maska_Tek = false;

@@ -1,16 +1,11 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class mishenTir1 : MonoBehaviour
 {
-	[NonSerialized]
 	public static float mish10X;
 
-	[NonSerialized]
 	public static float mish10Y;
 
-	[NonSerialized]
 	public static float mish10Z;
 	public virtual void Start()
 	{

@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shows a zero-to-five star rating for the best 100-shot result at the range the player stands at.
 /// Hidden until the static flag asks for it.
 /// </summary>
-[Serializable]
 public class star100 : MonoBehaviour
 {
 	public Texture2D star0;
@@ -14,7 +12,6 @@ public class star100 : MonoBehaviour
 	public Texture2D star3;
 	public Texture2D star4;
 	public Texture2D star5;
-	[NonSerialized]
 	public static bool sost_Star_New;
 	/// <summary>
 	/// Last applied visibility, so the GUITexture is only toggled when the requested state changes.

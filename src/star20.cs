@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Same widget as star100 but rated on the 20-shot records. It uses the same 0-100 thresholds as
 /// the other widgets.
 /// </summary>
-[Serializable]
 public class star20 : MonoBehaviour
 {
 	public Texture2D star0;
@@ -14,7 +12,6 @@ public class star20 : MonoBehaviour
 	public Texture2D star3;
 	public Texture2D star4;
 	public Texture2D star5;
-	[NonSerialized]
 	public static bool sost_Star_New;
 	/// <summary>
 	/// Remembers the applied visibility so the component is only switched on a change of the

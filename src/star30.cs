@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Star rating widget for the 30-shot records at the current range, hidden or shown through a
 /// shared static flag.
 /// </summary>
-[Serializable]
 public class star30 : MonoBehaviour
 {
 	public Texture2D star0;
@@ -14,7 +12,6 @@ public class star30 : MonoBehaviour
 	public Texture2D star3;
 	public Texture2D star4;
 	public Texture2D star5;
-	[NonSerialized]
 	public static bool sost_Star_New;
 	/// <summary>
 	/// Applied state. It starts false, so the widget is treated as hidden until the flag is set

@@ -1,11 +1,9 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Star rating widget for the 40-shot records, built the same way as the 20, 30 and 100-shot
 /// widgets.
 /// </summary>
-[Serializable]
 public class star40 : MonoBehaviour
 {
 	public Texture2D star0;
@@ -14,7 +12,6 @@ public class star40 : MonoBehaviour
 	public Texture2D star3;
 	public Texture2D star4;
 	public Texture2D star5;
-	[NonSerialized]
 	public static bool sost_Star_New;
 	/// <summary>
 	/// Holds the visibility last pushed to the GUITexture so it is only updated on change.

@@ -4,7 +4,6 @@ using UnityEngine;
 /// One star panel whose picture is chosen from a stored record in the dataCentr fields ending in
 /// 70, read again each frame while the panel is shown.
 /// </summary>
-[System.Serializable]
 public class star70 : MonoBehaviour
 {
 	public Texture2D star0;
@@ -20,10 +19,8 @@ public class star70 : MonoBehaviour
 	public Texture2D star5;
 
 	/// <summary>
-	/// Static, so one write shows or hides every star70 instance at once; NonSerialized keeps it
-	/// out of saved scene data.
+	/// Static, so one write shows or hides every star70 instance at once.
 	/// </summary>
-	[System.NonSerialized]
 	public static bool sost_Star_New;
 
 	/// <summary>

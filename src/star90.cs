@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class star90 : MonoBehaviour {
 	public Texture2D star0;
 	public Texture2D star1;
@@ -8,7 +7,6 @@ public class star90 : MonoBehaviour {
 	public Texture2D star3;
 	public Texture2D star4;
 	public Texture2D star5;
-	[System.NonSerialized]
 	public static bool sost_Star_New  = false;
 	/// <summary>
 	/// Last visibility applied, so the GUITexture is only toggled when the request changes.

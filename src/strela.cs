@@ -1,6 +1,5 @@
 using UnityEngine;
 
-[System.Serializable]
 public class strela : MonoBehaviour {
 	public AudioClip udarSound;
 	
@@ -34,14 +33,10 @@ public class strela : MonoBehaviour {
 	public GameObject tir5Podves;
 	public GameObject tir5Stoika;
 
-	[System.NonSerialized]
 	public static int mestoStrela = 1; //для определения положения I II III
 
-	[System.NonSerialized]
 	public static float strCentrX = 0;
-	[System.NonSerialized]
 	public static float strCentrY = 0;
-	[System.NonSerialized]
 	public static float strCentrZ = 0;
 	
 	public float strelaSpeed;

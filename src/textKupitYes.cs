@@ -1,10 +1,7 @@
-using System;
 using UnityEngine;
-[Serializable]
 public class textKupitYes : MonoBehaviour
 {
 	public AudioClip clickSound;
-	[NonSerialized]
 	public static bool sost_Text_New;
 	private bool sost_Text_Tek;
 	private float screenW;

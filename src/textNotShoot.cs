@@ -1,6 +1,4 @@
-using System;
 using UnityEngine;
-[Serializable]
 public class textNotShoot : MonoBehaviour
 {
 	private bool sost_Object_Tek;

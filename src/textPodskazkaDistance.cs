@@ -1,12 +1,9 @@
-using System;
 using UnityEngine;
-[Serializable]
 public class textPodskazkaDistance : MonoBehaviour
 {
 	public Texture2D podskazka70;
 	public Texture2D podskazka80;
 	public Texture2D podskazka90;
-	[NonSerialized]
 	public static bool sost_Text_New;
 	private bool sost_Text_Tek;
 	private float screenW;

@@ -1,9 +1,6 @@
-using System;
 using UnityEngine;
-[Serializable]
 public class textQuitGame : MonoBehaviour
 {
-	[NonSerialized]
 	public static bool sost_Knopki_New;
 	private bool sost_Knopki_Tek;
 	private float screenW;

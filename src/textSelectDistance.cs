@@ -1,9 +1,6 @@
-using System;
 using UnityEngine;
-[Serializable]
 public class textSelectDistance : MonoBehaviour
 {
-	[NonSerialized]
 	public static bool sost_Text_New;
 	private bool sost_Text_Tek;
 	private float screenW;

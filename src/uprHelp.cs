@@ -1,6 +1,4 @@
-using System;
 using UnityEngine;
-[Serializable]
 public class uprHelp : MonoBehaviour
 {
 	public AudioClip bilbordSound;
@@ -19,15 +17,12 @@ public class uprHelp : MonoBehaviour
 	public GameObject TabloSek10;
 	public GameObject TabloSek11;
 	public GameObject TabloSek12;
-	[NonSerialized]
 	public static int tekStranica;
 	private float ugolFlygerTek;
 	private float ugolFlygerCel;
 	private float ugolFlygerM;
 	private float ugolFlygerB;
-	[NonSerialized]
 	public static bool player_Go;
-	[NonSerialized]
 	public static int komPovorot;
 	private float speedRotation;
 	private float ugolSek;

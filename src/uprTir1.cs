@@ -1,20 +1,13 @@
-using System;
 using UnityEngine;
 
-[Serializable]
 public class uprTir1 : MonoBehaviour
 {
     public AudioClip clickSound;
-    [NonSerialized]
     public static bool player_Go;
-    [NonSerialized]
     public static int faza_Game;
-    [NonSerialized]
     public static int distance_Fire = 10;
-    [NonSerialized]
     public static int distance_Select;
     private bool menyExitTir;
-    [NonSerialized]
     public static int komandaExitTir;
     private float timerZad;
     public float xRast;

@@ -5,21 +5,15 @@ using UnityEngine;
 /// menu, 1 wait for a pick, 2 wait for the bolt to land, 3-4 timed lowering, 5 wait for a tap, 6
 /// reload or finish, 7-11 reveal stars, 12 wait for a tap to restart.
 /// </summary>
-[System.Serializable]
 public class uprTir3 : MonoBehaviour
 {
 	public AudioClip clickSound;
-	[System.NonSerialized]
 	public static bool player_Go=false;
-	[System.NonSerialized]
 	public static int faza_Game=0;
-	[System.NonSerialized]
 	public static int distance_Fire=10;
-	[System.NonSerialized]
 	public static int distance_Select;
 
 	private bool menyExitTir=false;
-	[System.NonSerialized]
 	public static int komandaExitTir=0;
 
 	private float timerZad=0;

@@ -4,21 +4,15 @@ using UnityEngine;
 /// Same session state machine as uprTir3, but with three targets, each with its own centre, and a
 /// coin factor of 1.4.
 /// </summary>
-[System.Serializable]
 public class uprTir4 : MonoBehaviour
 {
 	public AudioClip clickSound;
-	[System.NonSerialized]
 	public static bool player_Go=false;
-	[System.NonSerialized]
 	public static int faza_Game=0;
-	[System.NonSerialized]
 	public static int distance_Fire=10;
-	[System.NonSerialized]
 	public static int distance_Select;
 
 	private bool menyExitTir=false;
-	[System.NonSerialized]
 	public static int komandaExitTir=0;
 
 	private float timerZad=0;
