@@ -82,15 +82,15 @@ public class crossbowDemo : MonoBehaviour {
 
 			// Each axis is written through a copied Vector3 because transform.localPosition
 			// returns a copy and its fields cannot be set directly.
-			float loveZ = 1;
-			Vector3 loveVoiceZ = (Vector3)this.transform.localPosition;
-			loveVoiceZ.z = (float) loveZ; this.transform.localPosition = loveVoiceZ;
-			float loveX = 0;
-			Vector3 loveVoiceX = (Vector3)this.transform.localPosition;
-			loveVoiceX.x = (float) loveX; this.transform.localPosition = loveVoiceX;
-			float loveY = 0.5f;
-			Vector3 loveVoiceY = (Vector3)this.transform.localPosition;
-			loveVoiceY.y = (float) loveY; this.transform.localPosition = loveVoiceY;
+			float zz = 1;
+			Vector3 pozZ = this.transform.localPosition;
+			pozZ.z = zz; this.transform.localPosition = pozZ;
+			float xx = 0;
+			Vector3 pozX = this.transform.localPosition;
+			pozX.x = xx; this.transform.localPosition = pozX;
+			float yy = 0.5f;
+			Vector3 pozY = this.transform.localPosition;
+			pozY.y = yy; this.transform.localPosition = pozY;
 		}
 
 		// Spins 90 degrees per second around world Z on every frame, whether or not the preview is
@@ -101,9 +101,9 @@ public class crossbowDemo : MonoBehaviour {
 			// Slides forward one unit per second until z reaches 1.55. From the reset value of 1
 			// that takes about 0.55 s. The last step can pass 1.55 by up to one frame's worth.
 			if (!(this.transform.localPosition.z >= 1.55f)) {
-				float loveZ = (float) this.transform.localPosition.z + 1 * (float) Time.deltaTime;
-				Vector3 loveVoiceZ = (Vector3)this.transform.localPosition;
-				loveVoiceZ.z = (float) loveZ; this.transform.localPosition = loveVoiceZ;
+				float zz = this.transform.localPosition.z + 1 * Time.deltaTime;
+				Vector3 pozZ = this.transform.localPosition;
+				pozZ.z = zz; this.transform.localPosition = pozZ;
 			}
 		}
 	}

@@ -15,12 +15,10 @@ public class mishenTir1 : MonoBehaviour
 	{
 		// The X position is derived from the firing distance. For example, distance_Fire 10 gives
 		// x = -19.
-		int mish10_Z = -9 - uprTir1.distance_Fire;
-		Vector3 POSITION = transform.position;
-		float x;
-		POSITION.x = x = mish10_Z;
-		Vector3 newPosition;
-		transform.position = newPosition = POSITION;
+		int mish10_X = -9 - uprTir1.distance_Fire;
+		Vector3 pozMishen = transform.position;
+		pozMishen.x = mish10_X;
+		transform.position = pozMishen;
 		mish10X = transform.position.x;
 		// The published Y is 1.1 above the target origin.
 		mish10Y = 1.1f + transform.position.y;
