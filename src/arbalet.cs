@@ -27,9 +27,9 @@ public class arbalet : MonoBehaviour {
     public static bool arbaletVzveden;
     public static int komandaPodnimi;
     public static bool blokArbalet;
-    private UnityEngine.Vector3 pozArb;
-    private UnityEngine.Vector3 pozArbPod;
-    private UnityEngine.Vector3 pozArbOp;
+    private Vector3 pozArb;
+    private Vector3 pozArbPod;
+    private Vector3 pozArbOp;
     private int naprSmPricela;
     private float velSmPricelaX;
     private float velSmPricelaY;
@@ -37,8 +37,8 @@ public class arbalet : MonoBehaviour {
     {
         // pozArbPod is the raised (aiming) pose and pozArbOp the lowered one. Both are local
         // positions.
-        this.pozArbPod = new UnityEngine.Vector3(0f, -0.05f, -0.13f);
-        this.pozArbOp = new UnityEngine.Vector3(0.15f, -0.06f, -0.13f);
+        this.pozArbPod = new Vector3(0f, -0.05f, -0.13f);
+        this.pozArbOp = new Vector3(0.15f, -0.06f, -0.13f);
     }
     public virtual void Start()
     {
@@ -433,10 +433,10 @@ public class arbalet : MonoBehaviour {
                 arbalet.arbaletVzveden = false;
                 // RoundToInt(3 * random) gives 0 to 3. The values 0 and 3 come up half as often as
                 // 1 and 2.
-                this.naprSmPricela = Mathf.RoundToInt(3 * UnityEngine.Random.value);
+                this.naprSmPricela = Mathf.RoundToInt(3 * Random.value);
                 // The drift speed on each axis is between 0 and 0.5 per second.
-                this.velSmPricelaX = 1 * UnityEngine.Random.value / 2;
-                this.velSmPricelaY = 1 * UnityEngine.Random.value / 2;
+                this.velSmPricelaX = 1 * Random.value / 2;
+                this.velSmPricelaY = 1 * Random.value / 2;
             }
         }
     }

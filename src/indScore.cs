@@ -12,14 +12,14 @@ public class indScore : MonoBehaviour
         screenH = Screen.height;
         // Layout is authored for an 800x480 screen, so every size and offset is multiplied by
         // these ratios. For example, at 1600x960 both are 2 and the 40 font becomes 80.
-        koefW = screenW / (float)800;
-        koefH = screenH / (float)480;
-        base.GetComponent<GUITexture>().pixelInset = new Rect(-69 * koefW, -15 * koefH, 138 * koefW, 30 * koefH);
-        base.GetComponent<GUIText>().fontSize = (int)(40 * koefW);
+        koefW = screenW / 800;
+        koefH = screenH / 480;
+        GetComponent<GUITexture>().pixelInset = new Rect(-69 * koefW, -15 * koefH, 138 * koefW, 30 * koefH);
+        GetComponent<GUIText>().fontSize = (int)(40 * koefW);
         float offsetY = -40 * koefH;
-        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
         pixelOffset.y = offsetY;
-        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        GetComponent<GUIText>().pixelOffset = pixelOffset;
     }
 
     public void Update()
@@ -29,8 +29,8 @@ public class indScore : MonoBehaviour
         // switched with them so the two never disagree.
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUIText>().enabled = sost_Object_New;
-            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            GetComponent<GUIText>().enabled = sost_Object_New;
+            GetComponent<GUITexture>().enabled = sost_Object_New;
             indScoreKontur.sost_Object_New = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
@@ -38,7 +38,7 @@ public class indScore : MonoBehaviour
         // notification.
         if (sost_Object_Tek == shown)
         {
-            base.GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
+            GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
         }
     }
 

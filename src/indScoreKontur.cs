@@ -10,19 +10,19 @@ public class indScoreKontur : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
-        koefH = screenH / (float)480;
-        base.GetComponent<GUIText>().fontSize = (int)(40 * koefW);
+        koefW = screenW / 800;
+        koefH = screenH / 480;
+        GetComponent<GUIText>().fontSize = (int)(40 * koefW);
         // The horizontal shift uses the height ratio, and the text sits 2 units lower than the
         // main text. This makes it read as a shadow.
         float offsetX = 2 * koefH;
-        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
         pixelOffset.x = offsetX;
-        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        GetComponent<GUIText>().pixelOffset = pixelOffset;
         float offsetY = -42 * koefH;
-        Vector2 currentOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 currentOffset = GetComponent<GUIText>().pixelOffset;
         currentOffset.y = offsetY;
-        base.GetComponent<GUIText>().pixelOffset = currentOffset;
+        GetComponent<GUIText>().pixelOffset = currentOffset;
     }
 
     public void Update()
@@ -31,13 +31,13 @@ public class indScoreKontur : MonoBehaviour
         // Components are switched only on a state change, not every frame.
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUIText>().enabled = sost_Object_New;
+            GetComponent<GUIText>().enabled = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
         // The score is repeated each frame so the shadow shows the same value as the main text.
         if (sost_Object_Tek == shown)
         {
-            base.GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
+            GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
         }
     }
 

@@ -10,16 +10,16 @@ public class indStrela : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
+        koefW = screenW / 800;
         // Sizes are scaled from an 800x480 reference layout. At 400x240 the ratios are 0.5, so the
         // font becomes 20.
-        koefH = screenH / (float)480;
-        base.GetComponent<GUITexture>().pixelInset = new Rect(-71 * koefW, -12 * koefH, 143 * koefW, 24 * koefH);
-        base.GetComponent<GUIText>().fontSize = (int)(40 * koefW);
+        koefH = screenH / 480;
+        GetComponent<GUITexture>().pixelInset = new Rect(-71 * koefW, -12 * koefH, 143 * koefW, 24 * koefH);
+        GetComponent<GUIText>().fontSize = (int)(40 * koefW);
         float offsetY = -40 * koefH;
-        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
         pixelOffset.y = offsetY;
-        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        GetComponent<GUIText>().pixelOffset = pixelOffset;
     }
 
     public void Update()
@@ -29,15 +29,15 @@ public class indStrela : MonoBehaviour
         // from the applied one.
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUIText>().enabled = sost_Object_New;
-            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            GetComponent<GUIText>().enabled = sost_Object_New;
+            GetComponent<GUITexture>().enabled = sost_Object_New;
             indStrelaKontur.sost_Object_New = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
         // The arrow count is reread every frame while visible.
         if (sost_Object_Tek == shown)
         {
-            base.GetComponent<GUIText>().text = dataCentr.kolStrel.ToString();
+            GetComponent<GUIText>().text = dataCentr.kolStrel.ToString();
         }
     }
 

@@ -10,11 +10,11 @@ public class indTabStar1 : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
+        koefW = screenW / 800;
         // Ratios map the 800x480 layout to the real screen. This star's x of -214 places it
         // leftmost in the row.
-        koefH = screenH / (float)480;
-        base.GetComponent<GUITexture>().pixelInset = new Rect(-214 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
+        koefH = screenH / 480;
+        GetComponent<GUITexture>().pixelInset = new Rect(-214 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
     }
 
     public void Update()
@@ -22,7 +22,7 @@ public class indTabStar1 : MonoBehaviour
         bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            GetComponent<GUITexture>().enabled = sost_Object_New;
             // Every show restarts the drop 340 units above the resting spot. Because hiding also
             // resets it, the next show animates again.
             Sdvig = 340;
@@ -44,11 +44,11 @@ public class indTabStar1 : MonoBehaviour
                 Sdvig = 0;
                 if (vklSound == shown)
                 {
-                    base.GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
+                    GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
                     vklSound = false;
                 }
             }
-            base.GetComponent<GUITexture>().pixelInset = new Rect(-214 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
+            GetComponent<GUITexture>().pixelInset = new Rect(-214 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
         }
     }
 

@@ -9,10 +9,10 @@ public class indTabStar2 : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
+        koefW = screenW / 800;
         // Positions come from an 800x480 layout and are scaled by these ratios.
-        koefH = screenH / (float)480;
-        base.GetComponent<GUITexture>().pixelInset = new Rect(-128 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
+        koefH = screenH / 480;
+        GetComponent<GUITexture>().pixelInset = new Rect(-128 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
     }
 
     public void Update()
@@ -20,7 +20,7 @@ public class indTabStar2 : MonoBehaviour
         bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            GetComponent<GUITexture>().enabled = sost_Object_New;
             // Each show resets the drop height to 340, so the star falls in again every time it
             // appears.
             Sdvig = 340;
@@ -42,11 +42,11 @@ public class indTabStar2 : MonoBehaviour
                 Sdvig = 0;
                 if (vklSound == shown)
                 {
-                    base.GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
+                    GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
                     vklSound = false;
                 }
             }
-            base.GetComponent<GUITexture>().pixelInset = new Rect(-128 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
+            GetComponent<GUITexture>().pixelInset = new Rect(-128 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
         }
     }
 

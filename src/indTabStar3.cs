@@ -10,10 +10,10 @@ public class indTabStar3 : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
+        koefW = screenW / 800;
         // Sizes and offsets are based on an 800x480 screen and scaled to the actual one.
-        koefH = screenH / (float)480;
-        base.GetComponent<GUITexture>().pixelInset = new Rect(-42 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
+        koefH = screenH / 480;
+        GetComponent<GUITexture>().pixelInset = new Rect(-42 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
     }
 
     public void Update()
@@ -21,7 +21,7 @@ public class indTabStar3 : MonoBehaviour
         bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            GetComponent<GUITexture>().enabled = sost_Object_New;
             // Toggling visibility rearms the fall from 340 units up, so every show replays it.
             Sdvig = 340;
             sost_Object_Tek = sost_Object_New;
@@ -42,11 +42,11 @@ public class indTabStar3 : MonoBehaviour
                 Sdvig = 0;
                 if (vklSound == shown)
                 {
-                    base.GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
+                    GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
                     vklSound = false;
                 }
             }
-            base.GetComponent<GUITexture>().pixelInset = new Rect(-42 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
+            GetComponent<GUITexture>().pixelInset = new Rect(-42 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
         }
     }
 

@@ -9,10 +9,10 @@ public class indTabStar4 : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
+        koefW = screenW / 800;
         // The 800x480 reference layout is scaled to the screen by these ratios.
-        koefH = screenH / (float)480;
-        base.GetComponent<GUITexture>().pixelInset = new Rect(44 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
+        koefH = screenH / 480;
+        GetComponent<GUITexture>().pixelInset = new Rect(44 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
     }
 
     public void Update()
@@ -20,7 +20,7 @@ public class indTabStar4 : MonoBehaviour
         bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            GetComponent<GUITexture>().enabled = sost_Object_New;
             // The star starts 340 units above its resting place on every change of visibility.
             Sdvig = 340;
             sost_Object_Tek = sost_Object_New;
@@ -40,11 +40,11 @@ public class indTabStar4 : MonoBehaviour
                 Sdvig = 0;
                 if (vklSound == shown)
                 {
-                    base.GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
+                    GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
                     vklSound = false;
                 }
             }
-            base.GetComponent<GUITexture>().pixelInset = new Rect(44 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
+            GetComponent<GUITexture>().pixelInset = new Rect(44 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
         }
     }
 

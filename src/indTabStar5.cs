@@ -9,10 +9,10 @@ public class indTabStar5 : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
+        koefW = screenW / 800;
         // These ratios convert 800x480 layout units into screen pixels.
-        koefH = screenH / (float)480;
-        base.GetComponent<GUITexture>().pixelInset = new Rect(130 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
+        koefH = screenH / 480;
+        GetComponent<GUITexture>().pixelInset = new Rect(130 * koefW, -81 * koefH, 84 * koefW, 83 * koefH);
     }
 
     public void Update()
@@ -20,7 +20,7 @@ public class indTabStar5 : MonoBehaviour
         bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            GetComponent<GUITexture>().enabled = sost_Object_New;
             // A state change resets the fall height to 340, so the star replays its drop on every
             // show.
             Sdvig = 340;
@@ -42,11 +42,11 @@ public class indTabStar5 : MonoBehaviour
                 Sdvig = 0;
                 if (vklSound == shown)
                 {
-                    base.GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
+                    GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
                     vklSound = false;
                 }
             }
-            base.GetComponent<GUITexture>().pixelInset = new Rect(130 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
+            GetComponent<GUITexture>().pixelInset = new Rect(130 * koefW, -81 * koefH + Sdvig * koefH, 84 * koefW, 83 * koefH);
         }
     }
 

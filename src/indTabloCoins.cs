@@ -9,18 +9,18 @@ public class indTabloCoins : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
-        koefH = screenH / (float)480;
+        koefW = screenW / 800;
+        koefH = screenH / 480;
         // Font and offsets are scaled from an 800x480 reference screen, with the font at 50 units.
-        base.GetComponent<GUIText>().fontSize = (int)(50 * koefW);
+        GetComponent<GUIText>().fontSize = (int)(50 * koefW);
         float offsetX = 40 * koefW;
-        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
         pixelOffset.x = offsetX;
-        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        GetComponent<GUIText>().pixelOffset = pixelOffset;
         float offsetY = 58 * koefH;
-        Vector2 currentOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 currentOffset = GetComponent<GUIText>().pixelOffset;
         currentOffset.y = offsetY;
-        base.GetComponent<GUIText>().pixelOffset = currentOffset;
+        GetComponent<GUIText>().pixelOffset = currentOffset;
     }
 
     public void Update()
@@ -28,7 +28,7 @@ public class indTabloCoins : MonoBehaviour
         bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUIText>().enabled = sost_Object_New;
+            GetComponent<GUIText>().enabled = sost_Object_New;
             // Each show restarts the count from zero so the tally animates again.
             my_Vizual_Coints = 0;
             sost_Object_Tek = sost_Object_New;
@@ -88,7 +88,7 @@ public class indTabloCoins : MonoBehaviour
             {
                 my_Vizual_Coints = dataCentr.dop_Coints;
             }
-            base.GetComponent<GUIText>().text = my_Vizual_Coints.ToString();
+            GetComponent<GUIText>().text = my_Vizual_Coints.ToString();
         }
     }
 

@@ -9,18 +9,18 @@ public class indTabloScore : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
-        koefH = screenH / (float)480;
+        koefW = screenW / 800;
+        koefH = screenH / 480;
         // Sizes are scaled from an 800x480 layout, so the 50 font tracks the screen width.
-        base.GetComponent<GUIText>().fontSize = (int)(50 * koefW);
+        GetComponent<GUIText>().fontSize = (int)(50 * koefW);
         float offsetX = 40 * koefW;
-        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
         pixelOffset.x = offsetX;
-        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        GetComponent<GUIText>().pixelOffset = pixelOffset;
         float offsetY = 116 * koefH;
-        Vector2 currentOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 currentOffset = GetComponent<GUIText>().pixelOffset;
         currentOffset.y = offsetY;
-        base.GetComponent<GUIText>().pixelOffset = currentOffset;
+        GetComponent<GUIText>().pixelOffset = currentOffset;
     }
 
     public void Update()
@@ -29,13 +29,13 @@ public class indTabloScore : MonoBehaviour
         // The text is enabled only when the requested visibility changes.
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUIText>().enabled = sost_Object_New;
+            GetComponent<GUIText>().enabled = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
         // The score is reread each frame while visible, so it always matches dataCentr.
         if (sost_Object_Tek == shown)
         {
-            base.GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
+            GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
         }
     }
 

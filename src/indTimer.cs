@@ -9,15 +9,15 @@ public class indTimer : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
+        koefW = screenW / 800;
         // Scaled from an 800x480 reference layout. For example, 1280x768 gives 1.6 on both axes.
-        koefH = screenH / (float)480;
-        base.GetComponent<GUITexture>().pixelInset = new Rect(-69 * koefW, -15 * koefH, 138 * koefW, 30 * koefH);
-        base.GetComponent<GUIText>().fontSize = (int)(40 * koefW);
+        koefH = screenH / 480;
+        GetComponent<GUITexture>().pixelInset = new Rect(-69 * koefW, -15 * koefH, 138 * koefW, 30 * koefH);
+        GetComponent<GUIText>().fontSize = (int)(40 * koefW);
         float offsetY = -40 * koefH;
-        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
         pixelOffset.y = offsetY;
-        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        GetComponent<GUIText>().pixelOffset = pixelOffset;
     }
 
     public void Update()
@@ -26,8 +26,8 @@ public class indTimer : MonoBehaviour
         // Text, texture and shadow switch together, and only on a change of state.
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUIText>().enabled = sost_Object_New;
-            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            GetComponent<GUIText>().enabled = sost_Object_New;
+            GetComponent<GUITexture>().enabled = sost_Object_New;
             indTimerKontur.sost_Object_New = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
@@ -35,7 +35,7 @@ public class indTimer : MonoBehaviour
         {
             // The time is rounded up to whole seconds, so 0.2 s left still reads 1 and 0 appears
             // only when time is fully spent.
-            base.GetComponent<GUIText>().text = Mathf.Ceil(mishenTir2.mishenTimer).ToString();
+            GetComponent<GUIText>().text = Mathf.Ceil(mishenTir2.mishenTimer).ToString();
         }
     }
 

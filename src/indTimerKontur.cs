@@ -9,19 +9,19 @@ public class indTimerKontur : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
-        koefH = screenH / (float)480;
-        base.GetComponent<GUIText>().fontSize = (int)(40 * koefW);
+        koefW = screenW / 800;
+        koefH = screenH / 480;
+        GetComponent<GUIText>().fontSize = (int)(40 * koefW);
         // It is drawn 2 units right and 2 units lower than the main text, using the height ratio
         // for both.
         float offsetX = 2 * koefH;
-        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
         pixelOffset.x = offsetX;
-        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        GetComponent<GUIText>().pixelOffset = pixelOffset;
         float offsetY = -42 * koefH;
-        Vector2 currentOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 currentOffset = GetComponent<GUIText>().pixelOffset;
         currentOffset.y = offsetY;
-        base.GetComponent<GUIText>().pixelOffset = currentOffset;
+        GetComponent<GUIText>().pixelOffset = currentOffset;
     }
 
     public void Update()
@@ -30,13 +30,13 @@ public class indTimerKontur : MonoBehaviour
         // Components are toggled only when the requested state changes.
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUIText>().enabled = sost_Object_New;
+            GetComponent<GUIText>().enabled = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
         if (sost_Object_Tek == shown)
         {
             // The same ceiling rounding as the main timer keeps both texts identical.
-            base.GetComponent<GUIText>().text = Mathf.Ceil(mishenTir2.mishenTimer).ToString();
+            GetComponent<GUIText>().text = Mathf.Ceil(mishenTir2.mishenTimer).ToString();
         }
     }
 

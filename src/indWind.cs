@@ -10,16 +10,16 @@ public class indWind : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
+        koefW = screenW / 800;
         // Scaled from an 800x480 layout. This backing texture is 168 units wide, wider than the
         // other indicators.
-        koefH = screenH / (float)480;
-        base.GetComponent<GUITexture>().pixelInset = new Rect(-84 * koefW, -15 * koefH, 168 * koefW, 30 * koefH);
-        base.GetComponent<GUIText>().fontSize = (int)(40 * koefW);
+        koefH = screenH / 480;
+        GetComponent<GUITexture>().pixelInset = new Rect(-84 * koefW, -15 * koefH, 168 * koefW, 30 * koefH);
+        GetComponent<GUIText>().fontSize = (int)(40 * koefW);
         float offsetY = -40 * koefH;
-        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
         pixelOffset.y = offsetY;
-        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        GetComponent<GUIText>().pixelOffset = pixelOffset;
     }
 
     public void Update()
@@ -27,8 +27,8 @@ public class indWind : MonoBehaviour
         bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUIText>().enabled = sost_Object_New;
-            base.GetComponent<GUITexture>().enabled = sost_Object_New;
+            GetComponent<GUIText>().enabled = sost_Object_New;
+            GetComponent<GUITexture>().enabled = sost_Object_New;
             indWindKontur.sost_Object_New = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
@@ -37,20 +37,20 @@ public class indWind : MonoBehaviour
         // correct when the indicator is shown.
         if (dataCentr.windSpeed < 0)
         {
-            base.GetComponent<GUITexture>().texture = windLeft;
+            GetComponent<GUITexture>().texture = windLeft;
         }
         if (dataCentr.windSpeed > 0)
         {
-            base.GetComponent<GUITexture>().texture = windRight;
+            GetComponent<GUITexture>().texture = windRight;
         }
         if (dataCentr.windSpeed == 0)
         {
-            base.GetComponent<GUITexture>().texture = wind0;
+            GetComponent<GUITexture>().texture = wind0;
         }
         if (sost_Object_Tek == shown)
         {
             // Only the magnitude is printed, because the sign is already conveyed by the texture.
-            base.GetComponent<GUIText>().text = Mathf.Abs(dataCentr.windSpeed).ToString();
+            GetComponent<GUIText>().text = Mathf.Abs(dataCentr.windSpeed).ToString();
         }
     }
 

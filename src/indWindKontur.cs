@@ -9,19 +9,19 @@ public class indWindKontur : MonoBehaviour
     {
         screenW = Screen.width;
         screenH = Screen.height;
-        koefW = screenW / (float)800;
-        koefH = screenH / (float)480;
-        base.GetComponent<GUIText>().fontSize = (int)(40 * koefW);
+        koefW = screenW / 800;
+        koefH = screenH / 480;
+        GetComponent<GUIText>().fontSize = (int)(40 * koefW);
         // The shadow is offset 2 units right and 2 units lower than the main text, both scaled by
         // the height ratio.
         float offsetX = 2 * koefH;
-        Vector2 pixelOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 pixelOffset = GetComponent<GUIText>().pixelOffset;
         pixelOffset.x = offsetX;
-        base.GetComponent<GUIText>().pixelOffset = pixelOffset;
+        GetComponent<GUIText>().pixelOffset = pixelOffset;
         float offsetY = -42 * koefH;
-        Vector2 currentOffset = base.GetComponent<GUIText>().pixelOffset;
+        Vector2 currentOffset = GetComponent<GUIText>().pixelOffset;
         currentOffset.y = offsetY;
-        base.GetComponent<GUIText>().pixelOffset = currentOffset;
+        GetComponent<GUIText>().pixelOffset = currentOffset;
     }
 
     public void Update()
@@ -30,13 +30,13 @@ public class indWindKontur : MonoBehaviour
         // Enabling happens only when the requested state differs from the applied one.
         if (sost_Object_New != sost_Object_Tek)
         {
-            base.GetComponent<GUIText>().enabled = sost_Object_New;
+            GetComponent<GUIText>().enabled = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
         // The absolute value matches what the main wind text prints.
         if (sost_Object_Tek == shown)
         {
-            base.GetComponent<GUIText>().text = Mathf.Abs(dataCentr.windSpeed).ToString();
+            GetComponent<GUIText>().text = Mathf.Abs(dataCentr.windSpeed).ToString();
         }
     }
 

@@ -29,7 +29,7 @@ public class star90 : MonoBehaviour {
 		koefW = screenW/800;
 		koefH = screenH/480;
 		
-		this.GetComponent<GUITexture>().pixelInset = new UnityEngine.Rect(-63*koefW,-68*koefH,126*koefW,26*koefH);
+		this.GetComponent<GUITexture>().pixelInset = new Rect(-63*koefW,-68*koefH,126*koefW,26*koefH);
 	}
 	
 	public void Update () {

@@ -12,11 +12,11 @@ public class textKupitNo : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		screenW = (float)Screen.width;
-		koefW = screenW / (float)800;
+		screenW = Screen.width;
+		koefW = screenW / 800;
 		// Layout is authored for an 800-pixel-wide screen and scaled by width only, so on 1600 px
 		// every value doubles: a 61 by 41 box becomes 122 by 82, centred on the object.
-		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-30 * koefW, (float)-20 * koefW, (float)61 * koefW, (float)41 * koefW);
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect(-30 * koefW, -20 * koefW, 61 * koefW, 41 * koefW);
 	}
 	public virtual void Update()
 	{

@@ -12,9 +12,9 @@ public class textKupitYes : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		screenW = (float)Screen.width;
-		koefW = screenW / (float)800;
-		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-45 * koefW, (float)-20 * koefW, (float)90 * koefW, (float)41 * koefW);
+		screenW = Screen.width;
+		koefW = screenW / 800;
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect(-45 * koefW, -20 * koefW, 90 * koefW, 41 * koefW);
 	}
 	public virtual void Update()
 	{

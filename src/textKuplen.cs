@@ -11,9 +11,9 @@ public class textKuplen : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		screenW = (float)Screen.width;
-		koefW = screenW / (float)800;
-		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-256 * koefW, (float)-17 * koefW, (float)512 * koefW, (float)34 * koefW);
+		screenW = Screen.width;
+		koefW = screenW / 800;
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect(-256 * koefW, -17 * koefW, 512 * koefW, 34 * koefW);
 	}
 	public virtual void Update()
 	{

@@ -12,11 +12,11 @@ public class textNoMoney : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		screenW = (float)Screen.width;
-		koefW = screenW / (float)800;
+		screenW = Screen.width;
+		koefW = screenW / 800;
 		// A 511 by 69 box at 800 px width; both sides scale by width only, so the aspect stays
 		// fixed on any screen height.
-		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-255 * koefW, (float)-34 * koefW, (float)511 * koefW, (float)69 * koefW);
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect(-255 * koefW, -34 * koefW, 511 * koefW, 69 * koefW);
 	}
 	public virtual void Update()
 	{

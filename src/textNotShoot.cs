@@ -8,13 +8,13 @@ public class textNotShoot : MonoBehaviour
 	private float koefH;
 	public virtual void Start()
 	{
-		screenW = (float)Screen.width;
-		screenH = (float)Screen.height;
-		koefW = screenW / (float)800;
-		koefH = screenH / (float)480;
+		screenW = Screen.width;
+		screenH = Screen.height;
+		koefW = screenW / 800;
+		koefH = screenH / 480;
 		// Width scales from 800 and height from 480 separately, so on a 1600 by 960 screen the 197
 		// by 36 box becomes 394 by 72.
-		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-98 * koefW, (float)-18 * koefH, (float)197 * koefW, (float)36 * koefH);
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect(-98 * koefW, -18 * koefH, 197 * koefW, 36 * koefH);
 	}
 	public virtual void Update()
 	{

@@ -16,11 +16,11 @@ public class textPodskazkaDistance : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		screenW = (float)Screen.width;
-		screenH = (float)Screen.height;
-		koefW = screenW / (float)800;
-		koefH = screenH / (float)480;
-		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-329 * koefW, (float)-26 * koefH, (float)658 * koefW, (float)52 * koefH);
+		screenW = Screen.width;
+		screenH = Screen.height;
+		koefW = screenW / 800;
+		koefH = screenH / 480;
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect(-329 * koefW, -26 * koefH, 658 * koefW, 52 * koefH);
 	}
 	public virtual void Update()
 	{

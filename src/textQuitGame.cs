@@ -11,9 +11,9 @@ public class textQuitGame : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		screenW = (float)Screen.width;
-		koefW = screenW / (float)800;
-		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-178 * koefW, (float)-25 * koefW, (float)356 * koefW, (float)50 * koefW);
+		screenW = Screen.width;
+		koefW = screenW / 800;
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect(-178 * koefW, -25 * koefW, 356 * koefW, 50 * koefW);
 	}
 	public virtual void Update()
 	{

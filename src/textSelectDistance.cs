@@ -11,9 +11,9 @@ public class textSelectDistance : MonoBehaviour
 	}
 	public virtual void Start()
 	{
-		screenW = (float)Screen.width;
-		koefW = screenW / (float)800;
-		gameObject.GetComponent<GUITexture>().pixelInset = new Rect((float)-315 * koefW, (float)-22 * koefW, (float)629 * koefW, (float)45 * koefW);
+		screenW = Screen.width;
+		koefW = screenW / 800;
+		gameObject.GetComponent<GUITexture>().pixelInset = new Rect(-315 * koefW, -22 * koefW, 629 * koefW, 45 * koefW);
 	}
 	public virtual void Update()
 	{

@@ -101,51 +101,51 @@ public class uprHelp : MonoBehaviour
 					AudioSource.PlayClipAtPoint(bilbordSound, transform.position);
 				}
 				// Every section gets the same angle so the panels stay aligned as one face.
-				Vector3 euler01 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler01 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation01 = TabloSek01.transform.localRotation;
 				rotation01.eulerAngles = euler01;
 				TabloSek01.transform.localRotation = rotation01;
-				Vector3 euler02 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler02 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation02 = TabloSek02.transform.localRotation;
 				rotation02.eulerAngles = euler02;
 				TabloSek02.transform.localRotation = rotation02;
-				Vector3 euler03 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler03 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation03 = TabloSek03.transform.localRotation;
 				rotation03.eulerAngles = euler03;
 				TabloSek03.transform.localRotation = rotation03;
-				Vector3 euler04 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler04 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation04 = TabloSek04.transform.localRotation;
 				rotation04.eulerAngles = euler04;
 				TabloSek04.transform.localRotation = rotation04;
-				Vector3 euler05 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler05 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation05 = TabloSek05.transform.localRotation;
 				rotation05.eulerAngles = euler05;
 				TabloSek05.transform.localRotation = rotation05;
-				Vector3 euler06 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler06 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation06 = TabloSek06.transform.localRotation;
 				rotation06.eulerAngles = euler06;
 				TabloSek06.transform.localRotation = rotation06;
-				Vector3 euler07 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler07 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation07 = TabloSek07.transform.localRotation;
 				rotation07.eulerAngles = euler07;
 				TabloSek07.transform.localRotation = rotation07;
-				Vector3 euler08 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler08 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation08 = TabloSek08.transform.localRotation;
 				rotation08.eulerAngles = euler08;
 				TabloSek08.transform.localRotation = rotation08;
-				Vector3 euler09 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler09 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation09 = TabloSek09.transform.localRotation;
 				rotation09.eulerAngles = euler09;
 				TabloSek09.transform.localRotation = rotation09;
-				Vector3 euler10 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler10 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation10 = TabloSek10.transform.localRotation;
 				rotation10.eulerAngles = euler10;
 				TabloSek10.transform.localRotation = rotation10;
-				Vector3 euler11 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler11 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation11 = TabloSek11.transform.localRotation;
 				rotation11.eulerAngles = euler11;
 				TabloSek11.transform.localRotation = rotation11;
-				Vector3 euler12 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler12 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation12 = TabloSek12.transform.localRotation;
 				rotation12.eulerAngles = euler12;
 				TabloSek12.transform.localRotation = rotation12;
@@ -203,51 +203,51 @@ public class uprHelp : MonoBehaviour
 					vklSound = false;
 					AudioSource.PlayClipAtPoint(bilbordSound, transform.position);
 				}
-				Vector3 euler01 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler01 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation01 = TabloSek01.transform.localRotation;
 				rotation01.eulerAngles = euler01;
 				TabloSek01.transform.localRotation = rotation01;
-				Vector3 euler02 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler02 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation02 = TabloSek02.transform.localRotation;
 				rotation02.eulerAngles = euler02;
 				TabloSek02.transform.localRotation = rotation02;
-				Vector3 euler03 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler03 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation03 = TabloSek03.transform.localRotation;
 				rotation03.eulerAngles = euler03;
 				TabloSek03.transform.localRotation = rotation03;
-				Vector3 euler04 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler04 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation04 = TabloSek04.transform.localRotation;
 				rotation04.eulerAngles = euler04;
 				TabloSek04.transform.localRotation = rotation04;
-				Vector3 euler05 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler05 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation05 = TabloSek05.transform.localRotation;
 				rotation05.eulerAngles = euler05;
 				TabloSek05.transform.localRotation = rotation05;
-				Vector3 euler06 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler06 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation06 = TabloSek06.transform.localRotation;
 				rotation06.eulerAngles = euler06;
 				TabloSek06.transform.localRotation = rotation06;
-				Vector3 euler07 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler07 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation07 = TabloSek07.transform.localRotation;
 				rotation07.eulerAngles = euler07;
 				TabloSek07.transform.localRotation = rotation07;
-				Vector3 euler08 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler08 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation08 = TabloSek08.transform.localRotation;
 				rotation08.eulerAngles = euler08;
 				TabloSek08.transform.localRotation = rotation08;
-				Vector3 euler09 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler09 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation09 = TabloSek09.transform.localRotation;
 				rotation09.eulerAngles = euler09;
 				TabloSek09.transform.localRotation = rotation09;
-				Vector3 euler10 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler10 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation10 = TabloSek10.transform.localRotation;
 				rotation10.eulerAngles = euler10;
 				TabloSek10.transform.localRotation = rotation10;
-				Vector3 euler11 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler11 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation11 = TabloSek11.transform.localRotation;
 				rotation11.eulerAngles = euler11;
 				TabloSek11.transform.localRotation = rotation11;
-				Vector3 euler12 = new Vector3(ugolSek, (float)0, (float)0);
+				Vector3 euler12 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation12 = TabloSek12.transform.localRotation;
 				rotation12.eulerAngles = euler12;
 				TabloSek12.transform.localRotation = rotation12;
@@ -277,7 +277,7 @@ public class uprHelp : MonoBehaviour
 			{
 				ugolFlygerB = 355;
 			}
-			ugolFlygerCel = UnityEngine.Random.Range(ugolFlygerM, ugolFlygerB);
+			ugolFlygerCel = Random.Range(ugolFlygerM, ugolFlygerB);
 		}
 		else
 		{
@@ -293,11 +293,11 @@ public class uprHelp : MonoBehaviour
 			}
 		}
 		// Both flags share one angle, so they always sway in step.
-		Vector3 eulerFlygerL = new Vector3((float)0, ugolFlygerTek, (float)0);
+		Vector3 eulerFlygerL = new Vector3(0, ugolFlygerTek, 0);
 		Quaternion rotationFlygerL = Flyger_L.transform.localRotation;
 		rotationFlygerL.eulerAngles = eulerFlygerL;
 		Flyger_L.transform.localRotation = rotationFlygerL;
-		Vector3 eulerFlygerP = new Vector3((float)0, ugolFlygerTek, (float)0);
+		Vector3 eulerFlygerP = new Vector3(0, ugolFlygerTek, 0);
 		Quaternion rotationFlygerP = Flyger_P.transform.localRotation;
 		rotationFlygerP.eulerAngles = eulerFlygerP;
 		Flyger_P.transform.localRotation = rotationFlygerP;

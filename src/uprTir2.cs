@@ -41,7 +41,7 @@ public class uprTir2 : MonoBehaviour
       distance_Select = 0;
       dataCentr.kolStrel = 10;
       // Random.value lies in [0,1], so the wind is an integer from -8 to 8.
-      dataCentr.windSpeed = 8 - Mathf.RoundToInt(16 * UnityEngine.Random.value);
+      dataCentr.windSpeed = 8 - Mathf.RoundToInt(16 * Random.value);
       dataCentr.tekScore = 0;
       textSelectDistance.sost_Text_New = false;
       textPodskazkaDistance.sost_Text_New = false;
@@ -141,7 +141,7 @@ public class uprTir2 : MonoBehaviour
         if (dataCentr.kolStrel > 0) {
           arbalet.komandaPodnimi = 1;
           strela.mestoStrela = 1;
-          dataCentr.windSpeed = 8 - Mathf.RoundToInt(16 * UnityEngine.Random.value);
+          dataCentr.windSpeed = 8 - Mathf.RoundToInt(16 * Random.value);
           faza_Game = 2;
           timerZad = 0;
         } else {
