@@ -17,21 +17,20 @@ public class AdInCubeReklama : MonoBehaviour {
     }
     public virtual void Update()
     {
-        var da = true;
-        if (AdInCubeReklama.BannerOn == da)
+        if (AdInCubeReklama.BannerOn == true)
         {
             // The flag is cleared after showing, so the banner is shown only once per request.
             AdinCube.Banner.Show(AdinCube.Banner.Size.Banner, AdinCube.Banner.Position.Top);
             AdInCubeReklama.BannerOn = false;
         }
-        if (AdInCubeReklama.BannerOff == da)
+        if (AdInCubeReklama.BannerOff == true)
         {
             AdinCube.Banner.Hide();
             AdInCubeReklama.BannerOff = false;
             // After hiding, a new banner is loaded so that the next show request has one ready.
             AdinCube.Banner.Load(AdinCube.Banner.Size.Banner, AdinCube.Banner.Position.Top);
         }
-        if (AdInCubeReklama.FullscreenOn == da)
+        if (AdInCubeReklama.FullscreenOn == true)
         {
             // The request is cleared even when no interstitial is ready, so an unready request is
             // dropped, not retried.

@@ -23,14 +23,13 @@ public class Zastavka : MonoBehaviour {
     }
     public virtual void Update()
     {
-        var da = true;
         if (this.zadZastavki < 3)
         {
             this.zadZastavki = this.zadZastavki + Time.deltaTime;
         }
         if (this.zadZastavki >= 3)
         {
-            if (GetComponent<GUITexture>().enabled == da)
+            if (GetComponent<GUITexture>().enabled == true)
             {
                 // The timer is clamped so the 3-second check stays true while the fade runs.
                 this.zadZastavki = 3;

@@ -58,7 +58,6 @@ public class arbalet : MonoBehaviour {
     /// </summary>
     public virtual void PricelActive()
     {
-        var da = true;
         // activeSelf is checked first so SetActive is called only on a real change.
         if (dataCentr.stoitPricel == 1)
         {
@@ -69,7 +68,7 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.pricel1.activeSelf == da)
+            if (this.pricel1.activeSelf == true)
             {
                 this.pricel1.SetActive(false);
             }
@@ -83,7 +82,7 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.pricel2.activeSelf == da)
+            if (this.pricel2.activeSelf == true)
             {
                 this.pricel2.SetActive(false);
             }
@@ -97,7 +96,7 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.pricel3.activeSelf == da)
+            if (this.pricel3.activeSelf == true)
             {
                 this.pricel3.SetActive(false);
             }
@@ -111,7 +110,7 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.pricel4.activeSelf == da)
+            if (this.pricel4.activeSelf == true)
             {
                 this.pricel4.SetActive(false);
             }
@@ -125,7 +124,7 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.pricel5.activeSelf == da)
+            if (this.pricel5.activeSelf == true)
             {
                 this.pricel5.SetActive(false);
             }
@@ -137,16 +136,15 @@ public class arbalet : MonoBehaviour {
     /// </summary>
     public virtual void PlechiActive()
     {
-        var da = true;
         if (dataCentr.stoitPlechi == 1)
         {
-            if (arbalet.arbaletVzveden == da)
+            if (arbalet.arbaletVzveden == true)
             {
                 if (!this.plechi1N.activeSelf)
                 {
                     this.plechi1N.SetActive(true);
                 }
-                if (this.plechi1O.activeSelf == da)
+                if (this.plechi1O.activeSelf == true)
                 {
                     this.plechi1O.SetActive(false);
                 }
@@ -157,7 +155,7 @@ public class arbalet : MonoBehaviour {
                 {
                     this.plechi1O.SetActive(true);
                 }
-                if (this.plechi1N.activeSelf == da)
+                if (this.plechi1N.activeSelf == true)
                 {
                     this.plechi1N.SetActive(false);
                 }
@@ -165,24 +163,24 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.plechi1O.activeSelf == da)
+            if (this.plechi1O.activeSelf == true)
             {
                 this.plechi1O.SetActive(false);
             }
-            if (this.plechi1N.activeSelf == da)
+            if (this.plechi1N.activeSelf == true)
             {
                 this.plechi1N.SetActive(false);
             }
         }
         if (dataCentr.stoitPlechi == 2)
         {
-            if (arbalet.arbaletVzveden == da)
+            if (arbalet.arbaletVzveden == true)
             {
                 if (!this.plechi2N.activeSelf)
                 {
                     this.plechi2N.SetActive(true);
                 }
-                if (this.plechi2O.activeSelf == da)
+                if (this.plechi2O.activeSelf == true)
                 {
                     this.plechi2O.SetActive(false);
                 }
@@ -193,7 +191,7 @@ public class arbalet : MonoBehaviour {
                 {
                     this.plechi2O.SetActive(true);
                 }
-                if (this.plechi2N.activeSelf == da)
+                if (this.plechi2N.activeSelf == true)
                 {
                     this.plechi2N.SetActive(false);
                 }
@@ -201,24 +199,24 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.plechi2O.activeSelf == da)
+            if (this.plechi2O.activeSelf == true)
             {
                 this.plechi2O.SetActive(false);
             }
-            if (this.plechi2N.activeSelf == da)
+            if (this.plechi2N.activeSelf == true)
             {
                 this.plechi2N.SetActive(false);
             }
         }
         if (dataCentr.stoitPlechi == 3)
         {
-            if (arbalet.arbaletVzveden == da)
+            if (arbalet.arbaletVzveden == true)
             {
                 if (!this.plechi3N.activeSelf)
                 {
                     this.plechi3N.SetActive(true);
                 }
-                if (this.plechi3O.activeSelf == da)
+                if (this.plechi3O.activeSelf == true)
                 {
                     this.plechi3O.SetActive(false);
                 }
@@ -229,7 +227,7 @@ public class arbalet : MonoBehaviour {
                 {
                     this.plechi3O.SetActive(true);
                 }
-                if (this.plechi3N.activeSelf == da)
+                if (this.plechi3N.activeSelf == true)
                 {
                     this.plechi3N.SetActive(false);
                 }
@@ -237,24 +235,24 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.plechi3O.activeSelf == da)
+            if (this.plechi3O.activeSelf == true)
             {
                 this.plechi3O.SetActive(false);
             }
-            if (this.plechi3N.activeSelf == da)
+            if (this.plechi3N.activeSelf == true)
             {
                 this.plechi3N.SetActive(false);
             }
         }
         if (dataCentr.stoitPlechi == 4)
         {
-            if (arbalet.arbaletVzveden == da)
+            if (arbalet.arbaletVzveden == true)
             {
                 if (!this.plechi4N.activeSelf)
                 {
                     this.plechi4N.SetActive(true);
                 }
-                if (this.plechi4O.activeSelf == da)
+                if (this.plechi4O.activeSelf == true)
                 {
                     this.plechi4O.SetActive(false);
                 }
@@ -265,7 +263,7 @@ public class arbalet : MonoBehaviour {
                 {
                     this.plechi4O.SetActive(true);
                 }
-                if (this.plechi4N.activeSelf == da)
+                if (this.plechi4N.activeSelf == true)
                 {
                     this.plechi4N.SetActive(false);
                 }
@@ -273,24 +271,24 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.plechi4O.activeSelf == da)
+            if (this.plechi4O.activeSelf == true)
             {
                 this.plechi4O.SetActive(false);
             }
-            if (this.plechi4N.activeSelf == da)
+            if (this.plechi4N.activeSelf == true)
             {
                 this.plechi4N.SetActive(false);
             }
         }
         if (dataCentr.stoitPlechi == 5)
         {
-            if (arbalet.arbaletVzveden == da)
+            if (arbalet.arbaletVzveden == true)
             {
                 if (!this.plechi5N.activeSelf)
                 {
                     this.plechi5N.SetActive(true);
                 }
-                if (this.plechi5O.activeSelf == da)
+                if (this.plechi5O.activeSelf == true)
                 {
                     this.plechi5O.SetActive(false);
                 }
@@ -301,7 +299,7 @@ public class arbalet : MonoBehaviour {
                 {
                     this.plechi5O.SetActive(true);
                 }
-                if (this.plechi5N.activeSelf == da)
+                if (this.plechi5N.activeSelf == true)
                 {
                     this.plechi5N.SetActive(false);
                 }
@@ -309,24 +307,24 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.plechi5O.activeSelf == da)
+            if (this.plechi5O.activeSelf == true)
             {
                 this.plechi5O.SetActive(false);
             }
-            if (this.plechi5N.activeSelf == da)
+            if (this.plechi5N.activeSelf == true)
             {
                 this.plechi5N.SetActive(false);
             }
         }
         if (dataCentr.stoitPlechi == 6)
         {
-            if (arbalet.arbaletVzveden == da)
+            if (arbalet.arbaletVzveden == true)
             {
                 if (!this.plechi6N.activeSelf)
                 {
                     this.plechi6N.SetActive(true);
                 }
-                if (this.plechi6O.activeSelf == da)
+                if (this.plechi6O.activeSelf == true)
                 {
                     this.plechi6O.SetActive(false);
                 }
@@ -337,7 +335,7 @@ public class arbalet : MonoBehaviour {
                 {
                     this.plechi6O.SetActive(true);
                 }
-                if (this.plechi6N.activeSelf == da)
+                if (this.plechi6N.activeSelf == true)
                 {
                     this.plechi6N.SetActive(false);
                 }
@@ -345,11 +343,11 @@ public class arbalet : MonoBehaviour {
         }
         else
         {
-            if (this.plechi6O.activeSelf == da)
+            if (this.plechi6O.activeSelf == true)
             {
                 this.plechi6O.SetActive(false);
             }
-            if (this.plechi6N.activeSelf == da)
+            if (this.plechi6N.activeSelf == true)
             {
                 this.plechi6N.SetActive(false);
             }

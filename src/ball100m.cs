@@ -28,13 +28,12 @@ public class ball100m : MonoBehaviour {
     }
     public virtual void Update()
     {
-        var da = true;
         if (ball100m.sost_Text_New != this.sost_Text_Tek)
         {
             GetComponent<GUIText>().enabled = ball100m.sost_Text_New;
             this.sost_Text_Tek = ball100m.sost_Text_New;
         }
-        if (this.sost_Text_Tek == da)
+        if (this.sost_Text_Tek == true)
         {
             if (dataCentr.stoitPlechi == 1)
             {

@@ -27,13 +27,12 @@ public class ball10m : MonoBehaviour {
     }
     public virtual void Update()
     {
-        var da = true;
         if (ball10m.sost_Text_New != this.sost_Text_Tek)
         {
             GetComponent<GUIText>().enabled = ball10m.sost_Text_New;
             this.sost_Text_Tek = ball10m.sost_Text_New;
         }
-        if (this.sost_Text_Tek == da)
+        if (this.sost_Text_Tek == true)
         {
             if (dataCentr.stoitPlechi == 1)
             {

@@ -27,13 +27,12 @@ public class ball20m : MonoBehaviour {
     }
     public virtual void Update()
     {
-        var da = true;
         if (ball20m.sost_Text_New != this.sost_Text_Tek)
         {
             GetComponent<GUIText>().enabled = ball20m.sost_Text_New;
             this.sost_Text_Tek = ball20m.sost_Text_New;
         }
-        if (this.sost_Text_Tek == da)
+        if (this.sost_Text_Tek == true)
         {
             // The text is rewritten only when it differs. Any other stoitPlechi keeps the previous
             // text.

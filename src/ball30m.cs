@@ -27,13 +27,12 @@ public class ball30m : MonoBehaviour {
     }
     public virtual void Update()
     {
-        var da = true;
         if (ball30m.sost_Text_New != this.sost_Text_Tek)
         {
             GetComponent<GUIText>().enabled = ball30m.sost_Text_New;
             this.sost_Text_Tek = ball30m.sost_Text_New;
         }
-        if (this.sost_Text_Tek == da)
+        if (this.sost_Text_Tek == true)
         {
             // The text is rewritten only when it differs. Any stoitPlechi outside 1 to 6 keeps the
             // previous text.

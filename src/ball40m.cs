@@ -42,8 +42,6 @@ public class ball40m : MonoBehaviour {
 
 	//======================== Update ==========================================================
 	public void Update () {
-		bool tek_On = true; // текст должен быть отрисован на экране
-		
 		// The static flag is compared with the last applied state so enabling only happens once
 		// per change, not every frame.
 		if (sost_Text_New != sost_Text_Tek)
@@ -51,7 +49,7 @@ public class ball40m : MonoBehaviour {
 			GetComponent<GUIText>().enabled = sost_Text_New;
 			sost_Text_Tek = sost_Text_New;
 		}
-		if (sost_Text_Tek == tek_On)
+		if (sost_Text_Tek == true) // текст должен быть отрисован на экране
 		{
 			// Only values 1 to 6 of stoitPlechi map to text; any other value leaves the previous
 			// text in place. Each label's x offset differs by 60 units per range step.

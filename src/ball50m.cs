@@ -39,8 +39,6 @@ public class ball50m : MonoBehaviour {
 
 	//======================== Update ==========================================================
 	public void Update () {
-		bool tek_On = true; // текст должен быть отрисован на экране
-		
 		// The private copy lags the static flag by at most one frame, and that frame is when the
 		// GUIText is switched.
 		if (sost_Text_New != sost_Text_Tek)
@@ -48,7 +46,7 @@ public class ball50m : MonoBehaviour {
 			GetComponent<GUIText>().enabled = sost_Text_New;
 			sost_Text_Tek = sost_Text_New;
 		}
-		if (sost_Text_Tek == tek_On)
+		if (sost_Text_Tek == true) // текст должен быть отрисован на экране
 		{
 			// Values for settings outside 1 to 6 are not handled, so the label keeps whatever text
 			// it had last.

@@ -40,8 +40,6 @@ public class ball60m : MonoBehaviour {
 
 	//======================== Update ==========================================================
 	public void Update () {
-		bool tek_On = true; // текст должен быть отрисован на экране
-		
 		// Enabled state is applied only on a change of the static flag, which ballistik writes for
 		// every range label together.
 		if (sost_Text_New != sost_Text_Tek)
@@ -49,7 +47,7 @@ public class ball60m : MonoBehaviour {
 			GetComponent<GUIText>().enabled = sost_Text_New;
 			sost_Text_Tek = sost_Text_New;
 		}
-		if (sost_Text_Tek == tek_On)
+		if (sost_Text_Tek == true) // текст должен быть отрисован на экране
 		{
 			// The inequality checks avoid reassigning identical text each frame; only setting
 			// values 1 to 6 produce output.

@@ -39,8 +39,6 @@ public class ball70m : MonoBehaviour {
 
 	//======================== Update ==========================================================
 	public void Update () {
-		bool tek_On = true; // текст должен быть отрисован на экране
-		
 		// The static flag may be flipped from another script at any time; this check makes the
 		// change take effect on the next frame.
 		if (sost_Text_New != sost_Text_Tek)
@@ -48,7 +46,7 @@ public class ball70m : MonoBehaviour {
 			GetComponent<GUIText>().enabled = sost_Text_New;
 			sost_Text_Tek = sost_Text_New;
 		}
-		if (sost_Text_Tek == tek_On)
+		if (sost_Text_Tek == true) // текст должен быть отрисован на экране
 		{
 			// The six settings give decreasing magnitudes from 1 to 6; other setting values leave
 			// the text unchanged.

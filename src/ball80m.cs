@@ -39,8 +39,6 @@ public class ball80m : MonoBehaviour {
 
 	//======================== Update ==========================================================
 	public void Update () {
-		bool tek_On = true; // текст должен быть отрисован на экране
-		
 		// Visibility follows the static flag only on change; the label never decides its own
 		// state.
 		if (sost_Text_New != sost_Text_Tek)
@@ -48,7 +46,7 @@ public class ball80m : MonoBehaviour {
 			GetComponent<GUIText>().enabled = sost_Text_New;
 			sost_Text_Tek = sost_Text_New;
 		}
-		if (sost_Text_Tek == tek_On)
+		if (sost_Text_Tek == true) // текст должен быть отрисован на экране
 		{
 			// Text is written only when the setting is 1 to 6 and the shown string differs from
 			// the target.

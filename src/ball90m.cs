@@ -39,8 +39,6 @@ public class ball90m : MonoBehaviour {
 
 	//======================== Update ==========================================================
 	public void Update () {
-		bool tek_On = true; // текст должен быть отрисован на экране
-		
 		// The label reacts to the static flag in the frame after it changes, updating the cached
 		// state at the same time.
 		if (sost_Text_New != sost_Text_Tek)
@@ -48,7 +46,7 @@ public class ball90m : MonoBehaviour {
 			GetComponent<GUIText>().enabled = sost_Text_New;
 			sost_Text_Tek = sost_Text_New;
 		}
-		if (sost_Text_Tek == tek_On)
+		if (sost_Text_Tek == true) // текст должен быть отрисован на экране
 		{
 			// This column has the largest magnitudes for each setting; unlisted setting values
 			// keep the old text.

@@ -57,9 +57,8 @@ public class ballistik : MonoBehaviour {
 //======================= НАЖАТ==========================================================
 	public void OnMouseUp () {
 		// A click only acts while the overlay is shown; a click on a hidden overlay does nothing.
-		bool object_On = true;
 		
-		if (sost_Object_Tek == object_On)
+		if (sost_Object_Tek == true)
 		{	
 			// Clearing these selection flags before closing deselects the related objects together
 			// with the overlay.

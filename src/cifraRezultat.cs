@@ -33,8 +33,6 @@ public class cifraRezultat : MonoBehaviour {
 	//======================== Update ==========================================================
 	public void Update () {
 	
-	bool object_On = true;
-	
 			// On each change the outline copy is toggled too, and both restart at viewport height
 			// 0.5 so they rise together.
 			if (sost_Object_New != sost_Object_Tek)
@@ -47,7 +45,7 @@ public class cifraRezultat : MonoBehaviour {
 				transform.position = startPos;
 			}
 			
-			if (sost_Object_Tek == object_On)
+			if (sost_Object_Tek == true)
 			{
 				// The shot result is shown without sign.
 				GetComponent<GUIText>().text = Mathf.Abs (dataCentr.rezVistrel).ToString();

@@ -42,8 +42,6 @@ public class cifraRezultatKontur : MonoBehaviour {
 	//======================== Update ==========================================================
 	public void Update () {
 	
-	bool object_On = true;
-	
 			if (sost_Object_New != sost_Object_Tek)
 			{	// если Объкт - пошевелился
 				GetComponent<GUIText>().enabled = sost_Object_New;
@@ -58,7 +56,7 @@ public class cifraRezultatKontur : MonoBehaviour {
 				GetComponent<GUIText>().color = startColor;
 			}
 			
-			if (sost_Object_Tek == object_On)
+			if (sost_Object_Tek == true)
 			{
 				GetComponent<GUIText>().text = Mathf.Abs (dataCentr.rezVistrel).ToString();
 				Vector3 newPos = transform.position;

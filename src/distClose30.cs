@@ -29,8 +29,6 @@ public class distClose30 : MonoBehaviour
 	//---------------------------------------------------									   
 	void Update()
 	{   
-	 	bool da = true;
-		
 		// Work happens only on a change of the shared flag, so the texture is not re-set every
 		// frame.
 		if (sost_Close_New != sost_Close_Tek)
@@ -38,7 +36,7 @@ public class distClose30 : MonoBehaviour
 			// Hiding is unconditional; showing below depends on the current range and record.
 			if (!sost_Close_New) gameObject.GetComponent<GUITexture> ().enabled = false;
 			
-			if (sost_Close_New == da)
+			if (sost_Close_New == true)
 			{
 				// Thresholds match distance30: 90 for position 3, 80 for 4 and 5, 70 for 6 and 7.
 				// Other positions leave the lock hidden.

@@ -29,14 +29,12 @@ public class distClose40 : MonoBehaviour
 	//---------------------------------------------------									   
 	void Update()
 	{   
-	 	bool da = true;
-		
 		// Acts only when the flag set by distance40 differs from the last value applied.
 		if (sost_Close_New != sost_Close_Tek)
 		{
 			if (!sost_Close_New) gameObject.GetComponent<GUITexture> ().enabled = false;
 			
-			if (sost_Close_New == da)
+			if (sost_Close_New == true)
 			{
 				// A record of 89 still shows the lock at position 3, because distance40 needs more
 				// than 89 to unlock.

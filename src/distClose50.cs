@@ -30,13 +30,11 @@ public class distClose50 : MonoBehaviour
 	//---------------------------------------------------									   
 	void Update()
 	{   
-	 	bool da = true;
-		
 		if (sost_Close_New != sost_Close_Tek)
 		{
 			if (!sost_Close_New) gameObject.GetComponent<GUITexture> ().enabled = false;
 			
-			if (sost_Close_New == da)
+			if (sost_Close_New == true)
 			{
 				// Same per-range thresholds as the other locks: 90, 80, 80, 70, 70 for positions 3
 				// to 7.

@@ -28,15 +28,13 @@ public class distClose60 : MonoBehaviour
 	//---------------------------------------------------									   
 	void Update()
 	{   
-	 	bool da = true;
-		
 		// The lock state is re-evaluated only when the flag flips, so a record change while it
 		// stays true does not update the icon.
 		if (sost_Close_New != sost_Close_Tek)
 		{
 			if (!sost_Close_New) gameObject.GetComponent<GUITexture> ().enabled = false;
 			
-			if (sost_Close_New == da)
+			if (sost_Close_New == true)
 			{
 				// Positions other than 3 to 7 match no branch, and the lock stays hidden.
 				if (dvijPlayer.playerPosition == 3    &&    dataCentr.tir1_Record50  < 90)    gameObject.GetComponent<GUITexture> ().enabled = true;

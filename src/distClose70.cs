@@ -31,14 +31,12 @@ public class distClose70 : MonoBehaviour
 	//---------------------------------------------------									   
 	void Update()
 	{   
-	 	bool da = true;
-		
 		if (sost_Close_New != sost_Close_Tek)
 		{
 			if (!sost_Close_New) gameObject.GetComponent<GUITexture> ().enabled = false;
 			
 			// The lock turns visible only if the current range's 60 record is under its threshold.
-			if (sost_Close_New == da)
+			if (sost_Close_New == true)
 			{
 				if (dvijPlayer.playerPosition == 3    &&    dataCentr.tir1_Record60  < 90)    gameObject.GetComponent<GUITexture> ().enabled = true;
 				if (dvijPlayer.playerPosition == 4    &&    dataCentr.tir2_Record60  < 80)    gameObject.GetComponent<GUITexture> ().enabled = true;

@@ -28,14 +28,12 @@ public class distClose80 : MonoBehaviour
 	//---------------------------------------------------									   
 	void Update()
 	{   
-	 	bool da = true;
-		
 		// Acts only when the flag changes, so the icon is not rewritten every frame.
 		if (sost_Close_New != sost_Close_Tek)
 		{
 			if (!sost_Close_New) gameObject.GetComponent<GUITexture> ().enabled = false;
 			
-			if (sost_Close_New == da)
+			if (sost_Close_New == true)
 			{
 				// Thresholds per position: 3 needs 90, 4 and 5 need 80, 6 and 7 need 70.
 				if (dvijPlayer.playerPosition == 3    &&    dataCentr.tir1_Record70  < 90)    gameObject.GetComponent<GUITexture> ().enabled = true;

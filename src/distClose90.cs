@@ -28,14 +28,12 @@ public class distClose90 : MonoBehaviour
 	//---------------------------------------------------									   
 	void Update()
 	{   
-	 	bool da = true;
-		
 		if (sost_Close_New != sost_Close_Tek)
 		{
 			// Clearing the flag always hides the lock, whatever the record is.
 			if (!sost_Close_New) gameObject.GetComponent<GUITexture> ().enabled = false;
 			
-			if (sost_Close_New == da)
+			if (sost_Close_New == true)
 			{
 				// The lock stays set until the flag flips again, even if the 80 record rises in
 				// the meantime.

@@ -46,9 +46,7 @@ public class distance10 : MonoBehaviour
 	//---------------------------------------------------									   
 	void OnMouseUp () 
 	{
-		bool da = true;
-		
-		if (sost_Knopki_Tek == da)
+		if (sost_Knopki_Tek == true)
 		{							
 			// Positions 3 to 7 each select range 1 to 5; 420 is the aiming value for this
 			// distance. Each later distance uses 40 less.

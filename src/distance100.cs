@@ -46,9 +46,7 @@ public class distance100 : MonoBehaviour
 	//---------------------------------------------------									   
 	void OnMouseUp () 
 	{
-		bool da = true;
-		
-		if (sost_Knopki_Tek == da)
+		if (sost_Knopki_Tek == true)
 		{							
 			// Greater than 89 means at least 90 for integer records, the same bound distClose
 			// checks with less than 90.

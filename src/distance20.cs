@@ -45,9 +45,7 @@ public class distance20 : MonoBehaviour
 	//---------------------------------------------------									   
 	void OnMouseUp () 
 	{
-		bool da = true;
-		
-		if (sost_Knopki_Tek == da)
+		if (sost_Knopki_Tek == true)
 		{							
 			// Position 3 needs 90, 4 and 5 need 80, 6 and 7 need 70. These must match the
 			// thresholds in the lock icon, or lock and click will disagree.

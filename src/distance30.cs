@@ -46,9 +46,7 @@ public class distance30 : MonoBehaviour
 	//---------------------------------------------------									   
 	void OnMouseUp () 
 	{
-		bool da = true;
-		
-		if (sost_Knopki_Tek == da)
+		if (sost_Knopki_Tek == true)
 		{							
 			// Greater than 89, 79 or 69 is the same bound as distClose30's less than 90, 80 or 70,
 			// so exactly one of lock and selection holds.

@@ -45,9 +45,7 @@ public class distance40 : MonoBehaviour
 	//---------------------------------------------------									   
 	void OnMouseUp () 
 	{
-		bool da = true;
-		
-		if (sost_Knopki_Tek == da)
+		if (sost_Knopki_Tek == true)
 		{							
 			// The unlock bounds per position must stay in step with distClose40.
 			if (dvijPlayer.playerPosition == 3    &&    dataCentr.tir1_Record30  > 89)    

@@ -45,9 +45,7 @@ public class distance50 : MonoBehaviour
 	//---------------------------------------------------									   
 	void OnMouseUp () 
 	{
-		bool da = true;
-		
-		if (sost_Knopki_Tek == da)
+		if (sost_Knopki_Tek == true)
 		{							
 			// Only one branch can match, since the position has a single value.
 			if (dvijPlayer.playerPosition == 3    &&    dataCentr.tir1_Record40  > 89)    

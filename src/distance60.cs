@@ -47,9 +47,8 @@ public class distance60 : MonoBehaviour
     public void OnMouseUp () 
     {
         //если по кнопке попали, то
-        bool up = true;
         // A hidden button must not react, so clicks count only while it is shown.
-        if (sost_Knopki_Tek == up)
+        if (sost_Knopki_Tek == true)
         {
             // Stations 3-7 each need a record above their own threshold at 50 (89, 79, 79, 69,
             // 69). Below that, nothing is selected, but the click still sounds.

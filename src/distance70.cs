@@ -47,9 +47,8 @@ public class distance70 : MonoBehaviour
     public void OnMouseUp () 
     {
         //если по кнопке попали, то
-        bool up = true;
         // Clicks count only while the button is shown.
-        if (sost_Knopki_Tek == up)
+        if (sost_Knopki_Tek == true)
         {
             // Thresholds on the 60 record are 89 for station 3, 79 for stations 4-5 and 69 for
             // stations 6-7. A failed check leaves the distance as it was, and the click still

@@ -36,7 +36,6 @@ public class dvijPlayer : MonoBehaviour
 
     public void Update () 
     {
-        bool up = true;
         //включаем арбалет, либо выключаем
         if (playerPosition == 3 || playerPosition == 4 || playerPosition == 5 || playerPosition == 6 || playerPosition == 7)
         {
@@ -44,13 +43,13 @@ public class dvijPlayer : MonoBehaviour
                 arbalet.SetActive(true);
         } else
         {
-            if (arbalet.activeSelf == up)
+            if (arbalet.activeSelf == true)
                 arbalet.SetActive(false);
         }     
 
         if (playerPosition == 0)
         {
-            if (startFonSound == up)
+            if (startFonSound == true)
             {
                 GetComponent<AudioSource>().Play();
                 startFonSound = false;

@@ -24,7 +24,6 @@ public class indScore : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         // The components are toggled only when the requested state changes, and the shadow copy is
         // switched with them so the two never disagree.
         if (sost_Object_New != sost_Object_Tek)
@@ -36,7 +35,7 @@ public class indScore : MonoBehaviour
         }
         // The text is refreshed every frame while shown, so score changes appear without any
         // notification.
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
         }

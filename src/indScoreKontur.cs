@@ -27,7 +27,6 @@ public class indScoreKontur : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         // Components are switched only on a state change, not every frame.
         if (sost_Object_New != sost_Object_Tek)
         {
@@ -35,7 +34,7 @@ public class indScoreKontur : MonoBehaviour
             sost_Object_Tek = sost_Object_New;
         }
         // The score is repeated each frame so the shadow shows the same value as the main text.
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
         }

@@ -24,7 +24,6 @@ public class indStrela : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         // Text, texture and shadow are toggled together, and only when the requested state differs
         // from the applied one.
         if (sost_Object_New != sost_Object_Tek)
@@ -35,7 +34,7 @@ public class indStrela : MonoBehaviour
             sost_Object_Tek = sost_Object_New;
         }
         // The arrow count is reread every frame while visible.
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             GetComponent<GUIText>().text = dataCentr.kolStrel.ToString();
         }

@@ -26,7 +26,6 @@ public class indStrelaKontur : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         // Enabling happens only on a change of the requested state.
         if (sost_Object_New != sost_Object_Tek)
         {
@@ -34,7 +33,7 @@ public class indStrelaKontur : MonoBehaviour
             sost_Object_Tek = sost_Object_New;
         }
         // The text is copied each frame so it stays equal to the main indicator.
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             GetComponent<GUIText>().text = dataCentr.kolStrel.ToString();
         }

@@ -19,7 +19,6 @@ public class indTabStar1 : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
             GetComponent<GUITexture>().enabled = sost_Object_New;
@@ -28,7 +27,7 @@ public class indTabStar1 : MonoBehaviour
             Sdvig = 340;
             sost_Object_Tek = sost_Object_New;
         }
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             if (Sdvig != 0)
             {
@@ -42,7 +41,7 @@ public class indTabStar1 : MonoBehaviour
             if (Sdvig <= 0)
             {
                 Sdvig = 0;
-                if (vklSound == shown)
+                if (vklSound == true)
                 {
                     GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
                     vklSound = false;

@@ -17,7 +17,6 @@ public class indTabStar4 : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
             GetComponent<GUITexture>().enabled = sost_Object_New;
@@ -25,7 +24,7 @@ public class indTabStar4 : MonoBehaviour
             Sdvig = 340;
             sost_Object_Tek = sost_Object_New;
         }
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             if (Sdvig != 0)
             {
@@ -38,7 +37,7 @@ public class indTabStar4 : MonoBehaviour
             if (Sdvig <= 0)
             {
                 Sdvig = 0;
-                if (vklSound == shown)
+                if (vklSound == true)
                 {
                     GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
                     vklSound = false;

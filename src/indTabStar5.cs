@@ -17,7 +17,6 @@ public class indTabStar5 : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
             GetComponent<GUITexture>().enabled = sost_Object_New;
@@ -26,7 +25,7 @@ public class indTabStar5 : MonoBehaviour
             Sdvig = 340;
             sost_Object_Tek = sost_Object_New;
         }
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             if (Sdvig != 0)
             {
@@ -40,7 +39,7 @@ public class indTabStar5 : MonoBehaviour
             if (Sdvig <= 0)
             {
                 Sdvig = 0;
-                if (vklSound == shown)
+                if (vklSound == true)
                 {
                     GetComponent<AudioSource>().PlayOneShot(monetaSound, 1f);
                     vklSound = false;

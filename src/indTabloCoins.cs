@@ -25,7 +25,6 @@ public class indTabloCoins : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
             GetComponent<GUIText>().enabled = sost_Object_New;
@@ -33,7 +32,7 @@ public class indTabloCoins : MonoBehaviour
             my_Vizual_Coints = 0;
             sost_Object_Tek = sost_Object_New;
         }
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             // The step per frame grows with the total, so large totals finish in a similar number
             // of frames. For example, 250 coins step by 6 and take about 42 frames, and 950 step

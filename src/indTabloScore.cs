@@ -25,7 +25,6 @@ public class indTabloScore : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         // The text is enabled only when the requested visibility changes.
         if (sost_Object_New != sost_Object_Tek)
         {
@@ -33,7 +32,7 @@ public class indTabloScore : MonoBehaviour
             sost_Object_Tek = sost_Object_New;
         }
         // The score is reread each frame while visible, so it always matches dataCentr.
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             GetComponent<GUIText>().text = dataCentr.tekScore.ToString();
         }

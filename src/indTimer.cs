@@ -22,7 +22,6 @@ public class indTimer : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         // Text, texture and shadow switch together, and only on a change of state.
         if (sost_Object_New != sost_Object_Tek)
         {
@@ -31,7 +30,7 @@ public class indTimer : MonoBehaviour
             indTimerKontur.sost_Object_New = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             // The time is rounded up to whole seconds, so 0.2 s left still reads 1 and 0 appears
             // only when time is fully spent.

@@ -26,14 +26,13 @@ public class indTimerKontur : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         // Components are toggled only when the requested state changes.
         if (sost_Object_New != sost_Object_Tek)
         {
             GetComponent<GUIText>().enabled = sost_Object_New;
             sost_Object_Tek = sost_Object_New;
         }
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             // The same ceiling rounding as the main timer keeps both texts identical.
             GetComponent<GUIText>().text = Mathf.Ceil(mishenTir2.mishenTimer).ToString();

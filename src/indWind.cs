@@ -24,7 +24,6 @@ public class indWind : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         if (sost_Object_New != sost_Object_Tek)
         {
             GetComponent<GUIText>().enabled = sost_Object_New;
@@ -47,7 +46,7 @@ public class indWind : MonoBehaviour
         {
             GetComponent<GUITexture>().texture = wind0;
         }
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             // Only the magnitude is printed, because the sign is already conveyed by the texture.
             GetComponent<GUIText>().text = Mathf.Abs(dataCentr.windSpeed).ToString();

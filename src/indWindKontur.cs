@@ -26,7 +26,6 @@ public class indWindKontur : MonoBehaviour
 
     public void Update()
     {
-        bool shown = true;
         // Enabling happens only when the requested state differs from the applied one.
         if (sost_Object_New != sost_Object_Tek)
         {
@@ -34,7 +33,7 @@ public class indWindKontur : MonoBehaviour
             sost_Object_Tek = sost_Object_New;
         }
         // The absolute value matches what the main wind text prints.
-        if (sost_Object_Tek == shown)
+        if (sost_Object_Tek == true)
         {
             GetComponent<GUIText>().text = Mathf.Abs(dataCentr.windSpeed).ToString();
         }

@@ -27,9 +27,8 @@ public class knGoForward : MonoBehaviour
     {	
 		int vpered = 1;
 	
-        var click1 = true;
         // Ignores taps while the button is hidden, since Tek mirrors what is on screen.
-        if (sost_Knopki_Tek == click1)
+        if (sost_Knopki_Tek == true)
         {
             dvijPlayer.komDvijenie = vpered;
         }

@@ -18,21 +18,20 @@ public class knHelpDown : MonoBehaviour
     }	
     public virtual void Update()
     {
-        var click1 = true;
-        if ((sost_Knopki_New == click1) && (sost_Knopki_Tek == false))
+        if ((sost_Knopki_New == true) && (sost_Knopki_Tek == false))
         {
             alpha_Knopki = 0;			
             GetComponent<GUITexture>().enabled = sost_Knopki_New;
             sost_Knopki_Tek = sost_Knopki_New;
         }
         // Alpha climbs 0.02 per frame to about 0.2, so a fade-in takes roughly 10 frames.
-        if ((sost_Knopki_New == click1) && (sost_Knopki_Tek == click1) && (alpha_Knopki < 0.2f))
+        if ((sost_Knopki_New == true) && (sost_Knopki_Tek == true) && (alpha_Knopki < 0.2f))
         {
             alpha_Knopki = alpha_Knopki + 0.02f;			
         }
         // On hide the texture stays enabled until alpha reaches 0, so the fade-out is visible;
         // taps still register while fading.
-        if ((sost_Knopki_New == false) && (sost_Knopki_Tek == click1))
+        if ((sost_Knopki_New == false) && (sost_Knopki_Tek == true))
         {
             alpha_Knopki = alpha_Knopki - 0.02f;
             if (alpha_Knopki <= 0)
@@ -52,8 +51,7 @@ public class knHelpDown : MonoBehaviour
 		// Sends command 1 to uprHelp.
 		int povorVolevo = 1;
 
-        var click1 = true;
-        if (sost_Knopki_Tek == click1)
+        if (sost_Knopki_Tek == true)
         {
             uprHelp.komPovorot = povorVolevo;
         }

@@ -18,20 +18,19 @@ public class knHelpUp : MonoBehaviour
     }	
     public virtual void Update()
     {
-        var click1 = true;
-        if ((sost_Knopki_New == click1) && (sost_Knopki_Tek == false))
+        if ((sost_Knopki_New == true) && (sost_Knopki_Tek == false))
         {
             alpha_Knopki = 0;			
             GetComponent<GUITexture>().enabled = sost_Knopki_New;
             sost_Knopki_Tek = sost_Knopki_New;
         }
         // Alpha rises 0.02 per frame up to about 0.2.
-        if ((sost_Knopki_New == click1) && (sost_Knopki_Tek == click1) && (alpha_Knopki < 0.2f))
+        if ((sost_Knopki_New == true) && (sost_Knopki_Tek == true) && (alpha_Knopki < 0.2f))
         {
             alpha_Knopki = alpha_Knopki + 0.02f;			
         }
         // Stays enabled while fading out, disabled only once alpha hits 0.
-        if ((sost_Knopki_New == false) && (sost_Knopki_Tek == click1))
+        if ((sost_Knopki_New == false) && (sost_Knopki_Tek == true))
         {
             alpha_Knopki = alpha_Knopki - 0.02f;
             if (alpha_Knopki <= 0)
@@ -50,8 +49,7 @@ public class knHelpUp : MonoBehaviour
     {	
 		int povorVpravo = 2;
 
-        var click1 = true;
-        if (sost_Knopki_Tek == click1)
+        if (sost_Knopki_Tek == true)
         {
             uprHelp.komPovorot = povorVpravo;
         }

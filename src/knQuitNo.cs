@@ -18,7 +18,6 @@ public class knQuitNo : MonoBehaviour
     }	
     public virtual void Update()
     {
-        var click1 = true;
         if (sost_Knopki_New != sost_Knopki_Tek)
         {
             GetComponent<GUITexture>().enabled = sost_Knopki_New;
@@ -26,7 +25,7 @@ public class knQuitNo : MonoBehaviour
         }
         // GetKey holds true for every frame of the press, but the first pass hides the dialog, so
         // it acts once.
-        if ((sost_Knopki_Tek == click1) && Input.GetKey(KeyCode.Escape))
+        if ((sost_Knopki_Tek == true) && Input.GetKey(KeyCode.Escape))
         {		
             // Every close path sets command 2 and hides all three dialog parts together so none is
             // left on screen.
@@ -38,8 +37,7 @@ public class knQuitNo : MonoBehaviour
     }
     public virtual void OnMouseDown()
     {
-        var click1 = true;	
-        if (sost_Knopki_Tek == click1)
+        if (sost_Knopki_Tek == true)
         {		
             dvijPlayer.komDvijenie = 2;
             textQuitGame.sost_Knopki_New = false;

@@ -27,8 +27,7 @@ public class knQuitYes : MonoBehaviour
     }
     public virtual void OnMouseDown()
     {
-        var click1 = true;
-        if (sost_Knopki_Tek == click1)
+        if (sost_Knopki_Tek == true)
         {		
             textQuitGame.sost_Knopki_New = false;
             sost_Knopki_New = false;

@@ -25,8 +25,7 @@ public class knTurnRight : MonoBehaviour
     }
     public virtual void OnMouseDrag()
     {
-        var click1 = true;
-        if (sost_Knopki_Tek == click1)
+        if (sost_Knopki_Tek == true)
         {
             dvijPlayer.komDvijenie = 4;
         }

@@ -11,10 +11,8 @@ public class magBalistikMonitor : MonoBehaviour
     public static bool kom_StopPokupka = false;
     public virtual void Update()
     {
-        var click1 = true;
-	
         // When the shop goes inactive, the selection and the display are dropped.
-        if ((object_Active == false) && (object_Vibran == click1))
+        if ((object_Active == false) && (object_Vibran == true))
         {
             object_Vibran = false;
             ballistik.sost_Object_New = false;			
@@ -22,9 +20,8 @@ public class magBalistikMonitor : MonoBehaviour
     }
     public virtual void OnMouseDown()
     {
-        var click1 = true;	
         // uprMagazin.object_Vibran lets only one shop item be selected at a time.
-        if ((object_Active == click1) && (object_Vibran == false) && (uprMagazin.object_Vibran == false))
+        if ((object_Active == true) && (object_Vibran == false) && (uprMagazin.object_Vibran == false))
         {
             object_Vibran = true;
             uprMagazin.object_Vibran = true;

@@ -12,11 +12,9 @@ public class magPlechi1 : MonoBehaviour
 
     public virtual void Update()
     {
-        var click1 = true;
-		
         // Runs every frame while selected, so the text flags are set again each frame and the item
         // keeps spinning.
-        if ((object_Active == click1) && (object_Vibran == click1))
+        if ((object_Active == true) && (object_Vibran == true))
         {
             if (dataCentr.onPlechi_1 == 1)
             {
@@ -26,7 +24,7 @@ public class magPlechi1 : MonoBehaviour
             }
             AnimPosition();			
             // Stop command: clear all shop texts and put the item back on its shelf spot.
-            if (kom_StopPokupka == click1)
+            if (kom_StopPokupka == true)
             {
                 kom_StopPokupka = false;
                 textKupit.sost_Text_New = false;
@@ -39,7 +37,7 @@ public class magPlechi1 : MonoBehaviour
             }			
         }
         // Leaving the shop while selected resets the item the same way.
-        if ((object_Active == false) && (object_Vibran == click1))
+        if ((object_Active == false) && (object_Vibran == true))
         {
             textKupit.sost_Text_New = false;
             textKupitYes.sost_Text_New = false;
@@ -53,10 +51,8 @@ public class magPlechi1 : MonoBehaviour
 	
     public virtual void OnMouseDown()
     {
-        var click1 = true;
-	
         // Needs the shop open, this item unselected, and no other item selected.
-        if ((object_Active == click1) && (object_Vibran == false) && (uprMagazin.object_Vibran == false))
+        if ((object_Active == true) && (object_Vibran == false) && (uprMagazin.object_Vibran == false))
         {
             object_Vibran = true;
             uprMagazin.object_Vibran = true;		

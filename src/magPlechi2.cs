@@ -12,9 +12,7 @@ public class magPlechi2 : MonoBehaviour
 
     public virtual void Update()
     {
-        var click1 = true;
-		
-        if ((object_Active == click1) && (object_Vibran == click1))
+        if ((object_Active == true) && (object_Vibran == true))
         {
             // Order matters: owned is checked after affordability, so an owned item with 1000 or
             // more credits takes the buy branch only if onPlechi_2 is 0.
@@ -34,7 +32,7 @@ public class magPlechi2 : MonoBehaviour
                 textNoMoney.sost_Text_New = true;
             AnimPosition();			
             // Stop clears all five text flags so no state text outlives the selection.
-            if (kom_StopPokupka == click1)
+            if (kom_StopPokupka == true)
             {
                 kom_StopPokupka = false;
                 textKupit.sost_Text_New = false;
@@ -47,7 +45,7 @@ public class magPlechi2 : MonoBehaviour
             }			
         }
         // Closing the shop with the item selected resets it to the shelf.
-        if ((object_Active == false) && (object_Vibran == click1))
+        if ((object_Active == false) && (object_Vibran == true))
         {
             textKupit.sost_Text_New = false;
             textKupitYes.sost_Text_New = false;
@@ -61,10 +59,8 @@ public class magPlechi2 : MonoBehaviour
 	
     public virtual void OnMouseDown()
     {
-        var click1 = true;
-	
         // Only one shop item can be selected at a time, tracked by uprMagazin.object_Vibran.
-        if ((object_Active == click1) && (object_Vibran == false) && (uprMagazin.object_Vibran == false))
+        if ((object_Active == true) && (object_Vibran == false) && (uprMagazin.object_Vibran == false))
         {
             object_Vibran = true;
             uprMagazin.object_Vibran = true;		

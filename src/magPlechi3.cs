@@ -12,9 +12,7 @@ public class magPlechi3 : MonoBehaviour
 
     public virtual void Update()
     {
-        var click1 = true;
-		
-        if ((object_Active == click1) && (object_Vibran == click1))
+        if ((object_Active == true) && (object_Vibran == true))
         {
             // Buy is shown only when not owned and at least 2000 credits; owned is checked next.
             if ((dataCentr.myCredits >= 2000) && (dataCentr.onPlechi_3 == 0))
@@ -33,7 +31,7 @@ public class magPlechi3 : MonoBehaviour
                 textNoMoney.sost_Text_New = true;
             AnimPosition();			
             // Stop clears every text flag and returns the item to its shelf spot.
-            if (kom_StopPokupka == click1)
+            if (kom_StopPokupka == true)
             {
                 kom_StopPokupka = false;
                 textKupit.sost_Text_New = false;
@@ -46,7 +44,7 @@ public class magPlechi3 : MonoBehaviour
             }			
         }
         // Shop closed while the item is selected: same reset as a stop.
-        if ((object_Active == false) && (object_Vibran == click1))
+        if ((object_Active == false) && (object_Vibran == true))
         {
             textKupit.sost_Text_New = false;
             textKupitYes.sost_Text_New = false;
@@ -60,10 +58,8 @@ public class magPlechi3 : MonoBehaviour
 	
     public virtual void OnMouseDown()
     {
-        var click1 = true;
-	
         // Blocks a second selection while another item is active.
-        if ((object_Active == click1) && (object_Vibran == false) && (uprMagazin.object_Vibran == false))
+        if ((object_Active == true) && (object_Vibran == false) && (uprMagazin.object_Vibran == false))
         {
             object_Vibran = true;
             uprMagazin.object_Vibran = true;		

@@ -15,10 +15,9 @@ public class magPlechi5 : MonoBehaviour
 	public static bool kom_StopPokupka = false;
 	public virtual void Update()
 	{
-		bool sost = true;
 		// Runs only while the shop is active and this item is the one picked. The prompt flags are
 		// set every frame, never toggled.
-		if (object_Active == sost && object_Vibran == sost)
+		if (object_Active == true && object_Vibran == true)
 		{
 			// An owned item never reaches the no-money branch, even with fewer than 6000 coins,
 			// because ownership is checked before the balance.
@@ -41,7 +40,7 @@ public class magPlechi5 : MonoBehaviour
 			AnimPosition();
 			// One-shot stop request: it is cleared here so the reset below runs once, and it only
 			// takes effect while selected.
-			if (kom_StopPokupka == sost)
+			if (kom_StopPokupka == true)
 			{
 				kom_StopPokupka = false;
 				textKupit.sost_Text_New = false;
@@ -55,7 +54,7 @@ public class magPlechi5 : MonoBehaviour
 		}
 		// If the shop closes while this item is selected, its prompts are hidden and the item goes
 		// back to its shelf spot.
-		if (!object_Active && object_Vibran == sost)
+		if (!object_Active && object_Vibran == true)
 		{
 			textKupit.sost_Text_New = false;
 			textKupitYes.sost_Text_New = false;
@@ -69,10 +68,9 @@ public class magPlechi5 : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool sost = true;
 		// uprMagazin.object_Vibran acts as a shop-wide lock, so a second item cannot be selected
 		// while one is already picked.
-		if (object_Active == sost && !object_Vibran && !uprMagazin.object_Vibran)
+		if (object_Active == true && !object_Vibran && !uprMagazin.object_Vibran)
 		{
 			object_Vibran = true;
 			uprMagazin.object_Vibran = true;

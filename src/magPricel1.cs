@@ -14,8 +14,7 @@ public class magPricel1 : MonoBehaviour
 	public static bool kom_StopPokupka = false;
 	public virtual void Update()
 	{
-		bool sost = true;
-		if (object_Active == sost && object_Vibran == sost)
+		if (object_Active == true && object_Vibran == true)
 		{
 			// When onPricel_1 is not 1, no prompt is set, so the item only spins.
 			if (dataCentr.onPricel_1 == 1)
@@ -27,7 +26,7 @@ public class magPricel1 : MonoBehaviour
 			AnimPosition();
 			// One-shot stop request: it is cleared here so the reset below runs once, and it only
 			// takes effect while selected.
-			if (kom_StopPokupka == sost)
+			if (kom_StopPokupka == true)
 			{
 				kom_StopPokupka = false;
 				textKupit.sost_Text_New = false;
@@ -41,7 +40,7 @@ public class magPricel1 : MonoBehaviour
 		}
 		// If the shop closes while this item is selected, its prompts are hidden and the item goes
 		// back to its shelf spot.
-		if (!object_Active && object_Vibran == sost)
+		if (!object_Active && object_Vibran == true)
 		{
 			textKupit.sost_Text_New = false;
 			textKupitYes.sost_Text_New = false;
@@ -55,9 +54,8 @@ public class magPricel1 : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool sost = true;
 		// uprMagazin.object_Vibran is a shop-wide lock so only one item can be selected at a time.
-		if (object_Active == sost && !object_Vibran && !uprMagazin.object_Vibran)
+		if (object_Active == true && !object_Vibran && !uprMagazin.object_Vibran)
 		{
 			object_Vibran = true;
 			uprMagazin.object_Vibran = true;

@@ -11,10 +11,9 @@ public class magVideoMonitor : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool sost = true;
 		// Clicks are ignored while any shop item is selected, so picking an item cannot also open
 		// the store page.
-		if (object_Active == sost && !uprMagazin.object_Vibran)
+		if (object_Active == true && !uprMagazin.object_Vibran)
 		{
 			Application.OpenURL("https://play.google.com/store/apps/details?id=com.examplestudio.crossbowshootingsim");
 		}

@@ -39,8 +39,6 @@ public class star10 : MonoBehaviour {
 			// Update is called once per frame
 			void	Update ()
 			{
-						bool flagStar = true;
-						
 						// The GUITexture is only toggled when the static request changes, not on
 						// every frame.
 						if(sost_Star_New != sost_Star_Tek)
@@ -49,7 +47,7 @@ public class star10 : MonoBehaviour {
 									sost_Star_Tek = sost_Star_New;
 						}
 						
-						if(sost_Star_Tek == flagStar)
+						if(sost_Star_Tek == true)
 						{
 									if(dvijPlayer.playerPosition == 3)
 									{

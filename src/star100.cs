@@ -38,7 +38,6 @@ public class star100 : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		// Applies visibility before the texture step, so a widget hidden this frame skips the
 		// texture update.
 		if (sost_Star_New != sost_Star_Tek)
@@ -46,7 +45,7 @@ public class star100 : MonoBehaviour
 			GetComponent<GUITexture>().enabled = sost_Star_New;
 			sost_Star_Tek = sost_Star_New;
 		}
-		if (sost_Star_Tek == flag)
+		if (sost_Star_Tek == true)
 		{
 			// Positions 3 to 7 map to ranges tir1 to tir5. Any other position leaves the last
 			// texture in place.

@@ -38,14 +38,13 @@ public class star20 : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		// Toggles enabled only when the request differs from what was last applied.
 		if (sost_Star_New != sost_Star_Tek)
 		{
 			GetComponent<GUITexture>().enabled = sost_Star_New;
 			sost_Star_Tek = sost_Star_New;
 		}
-		if (sost_Star_Tek == flag)
+		if (sost_Star_Tek == true)
 		{
 			// Only positions 3 to 7 pick a record, matching tir1 to tir5. Other positions change
 			// nothing.

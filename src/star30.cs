@@ -37,14 +37,13 @@ public class star30 : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		// Change detection keeps enabled from being reassigned every frame.
 		if (sost_Star_New != sost_Star_Tek)
 		{
 			GetComponent<GUITexture>().enabled = sost_Star_New;
 			sost_Star_Tek = sost_Star_New;
 		}
-		if (sost_Star_Tek == flag)
+		if (sost_Star_Tek == true)
 		{
 			// Positions 3 to 7 select tir1 to tir5. Any other value leaves the texture unchanged.
 			if (dvijPlayer.playerPosition == 3)

@@ -36,14 +36,13 @@ public class star40 : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		// Applies a pending visibility change once and then records it.
 		if (sost_Star_New != sost_Star_Tek)
 		{
 			GetComponent<GUITexture>().enabled = sost_Star_New;
 			sost_Star_Tek = sost_Star_New;
 		}
-		if (sost_Star_Tek == flag)
+		if (sost_Star_Tek == true)
 		{
 			// Player positions 3 to 7 choose ranges tir1 to tir5. Other positions show whatever
 			// texture was set last.

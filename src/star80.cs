@@ -52,7 +52,6 @@ public class star80 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool scrShotBool = true;
 		if (sost_Star_New != sost_Star_Tek)
 		{
 			// Enabling the GUITexture is only touched when the shared flag changes, not every
@@ -61,7 +60,7 @@ public class star80 : MonoBehaviour
 			sost_Star_Tek = sost_Star_New;
 		}
 		// The texture is only refreshed while the panel is visible.
-		if (sost_Star_Tek == scrShotBool)
+		if (sost_Star_Tek == true)
 		{
 			// Positions 3 to 7 each read their own record; any other position leaves the current
 			// texture in place.

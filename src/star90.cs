@@ -34,12 +34,11 @@ public class star90 : MonoBehaviour {
 	
 	public void Update () {
 		// Always true, so the test below just means the stars are currently shown.
-		bool sost_Star_Tek_1 = true;
 		if (sost_Star_New != sost_Star_Tek ){
 				this.GetComponent<GUITexture>().enabled = sost_Star_New  ;
 				sost_Star_Tek = sost_Star_New;
 		}
-		if (sost_Star_Tek == sost_Star_Tek_1) {
+		if (sost_Star_Tek == true) {
 			// Positions 3 to 7 are the five ranges and read tir1 to tir5 records in that order;
 			// any other position leaves the last texture in place.
 			if(dvijPlayer.playerPosition == 3) {

@@ -24,8 +24,6 @@ public class textContinue : MonoBehaviour {
 	}
 
 	void Update () {
-		bool On = true;
-
 		if (sost_Text_New != sost_Text_Tek) {
 			GetComponent<GUITexture>().enabled = sost_Text_New; //делаем кнопку видимой или невидимой
 			sost_Text_Tek = sost_Text_New;
@@ -33,7 +31,7 @@ public class textContinue : MonoBehaviour {
 
 		// Uses the applied state, so a click in the same frame the button is requested but not yet
 		// shown is ignored.
-		if ((sost_Text_Tek == On) && Input.GetMouseButtonDown(0)) {
+		if ((sost_Text_Tek == true) && Input.GetMouseButtonDown(0)) {
 			crossbowDemo.crossbow_View_New = false; //делаем арбалет не видимым
 			uprMagazin.object_Vibran = false; //убираем выбор объекта
 			GetComponent<AudioSource>().PlayOneShot(clickSound, 1.0f); //проигрываем звук клика

@@ -29,10 +29,8 @@ public class textFinishNo : MonoBehaviour {
 	}
 
 	void OnMouseUp () {
-		bool On = true;
-
 		// OnMouseUp can fire on a hidden button, so the applied state is checked first.
-		if (sost_Knopki_Tek == On) {
+		if (sost_Knopki_Tek == true) {
 			// Positions 3 to 7 map to ranges Tir1 to Tir5; any other position sends no command but
 			// the click sound still plays.
 			if (dvijPlayer.playerPosition == 3) uprTir1.komandaExitTir = 2; //команда на возвращение в сцену Tir1

@@ -33,8 +33,6 @@ public class textHscore70 : MonoBehaviour {
 	}
 
 	void Update () {
-		bool On = true;
-
 		if (sost_Text_New != sost_Text_Tek) {
 			GetComponent<GUIText>().enabled = sost_Text_New; //делаем текст видимым или невидимым
 			sost_Text_Tek = sost_Text_New;
@@ -42,7 +40,7 @@ public class textHscore70 : MonoBehaviour {
 
 		// The text is rewritten every frame while shown, so it follows record changes; positions
 		// outside 3 to 7 keep the last text.
-		if (sost_Text_Tek == On) {
+		if (sost_Text_Tek == true) {
 			//выводим число попаданий в круг 70
 			if (dvijPlayer.playerPosition == 3) GetComponent<GUIText>().text = dataCentr.tir1_Record70.ToString();
 			if (dvijPlayer.playerPosition == 4) GetComponent<GUIText>().text = dataCentr.tir2_Record70.ToString();
