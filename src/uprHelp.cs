@@ -101,53 +101,41 @@ public class uprHelp : MonoBehaviour
 					AudioSource.PlayClipAtPoint(bilbordSound, transform.position);
 				}
 				// Every section gets the same angle so the panels stay aligned as one face.
-				Vector3 euler01 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation01 = TabloSek01.transform.localRotation;
-				rotation01.eulerAngles = euler01;
+				rotation01.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek01.transform.localRotation = rotation01;
-				Vector3 euler02 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation02 = TabloSek02.transform.localRotation;
-				rotation02.eulerAngles = euler02;
+				rotation02.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek02.transform.localRotation = rotation02;
-				Vector3 euler03 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation03 = TabloSek03.transform.localRotation;
-				rotation03.eulerAngles = euler03;
+				rotation03.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek03.transform.localRotation = rotation03;
-				Vector3 euler04 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation04 = TabloSek04.transform.localRotation;
-				rotation04.eulerAngles = euler04;
+				rotation04.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek04.transform.localRotation = rotation04;
-				Vector3 euler05 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation05 = TabloSek05.transform.localRotation;
-				rotation05.eulerAngles = euler05;
+				rotation05.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek05.transform.localRotation = rotation05;
-				Vector3 euler06 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation06 = TabloSek06.transform.localRotation;
-				rotation06.eulerAngles = euler06;
+				rotation06.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek06.transform.localRotation = rotation06;
-				Vector3 euler07 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation07 = TabloSek07.transform.localRotation;
-				rotation07.eulerAngles = euler07;
+				rotation07.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek07.transform.localRotation = rotation07;
-				Vector3 euler08 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation08 = TabloSek08.transform.localRotation;
-				rotation08.eulerAngles = euler08;
+				rotation08.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek08.transform.localRotation = rotation08;
-				Vector3 euler09 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation09 = TabloSek09.transform.localRotation;
-				rotation09.eulerAngles = euler09;
+				rotation09.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek09.transform.localRotation = rotation09;
-				Vector3 euler10 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation10 = TabloSek10.transform.localRotation;
-				rotation10.eulerAngles = euler10;
+				rotation10.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek10.transform.localRotation = rotation10;
-				Vector3 euler11 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation11 = TabloSek11.transform.localRotation;
-				rotation11.eulerAngles = euler11;
+				rotation11.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek11.transform.localRotation = rotation11;
-				Vector3 euler12 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation12 = TabloSek12.transform.localRotation;
-				rotation12.eulerAngles = euler12;
+				rotation12.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek12.transform.localRotation = rotation12;
 			}
 			if (komPovorot == 2)
@@ -203,53 +191,41 @@ public class uprHelp : MonoBehaviour
 					vklSound = false;
 					AudioSource.PlayClipAtPoint(bilbordSound, transform.position);
 				}
-				Vector3 euler01 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation01 = TabloSek01.transform.localRotation;
-				rotation01.eulerAngles = euler01;
+				rotation01.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek01.transform.localRotation = rotation01;
-				Vector3 euler02 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation02 = TabloSek02.transform.localRotation;
-				rotation02.eulerAngles = euler02;
+				rotation02.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek02.transform.localRotation = rotation02;
-				Vector3 euler03 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation03 = TabloSek03.transform.localRotation;
-				rotation03.eulerAngles = euler03;
+				rotation03.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek03.transform.localRotation = rotation03;
-				Vector3 euler04 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation04 = TabloSek04.transform.localRotation;
-				rotation04.eulerAngles = euler04;
+				rotation04.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek04.transform.localRotation = rotation04;
-				Vector3 euler05 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation05 = TabloSek05.transform.localRotation;
-				rotation05.eulerAngles = euler05;
+				rotation05.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek05.transform.localRotation = rotation05;
-				Vector3 euler06 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation06 = TabloSek06.transform.localRotation;
-				rotation06.eulerAngles = euler06;
+				rotation06.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek06.transform.localRotation = rotation06;
-				Vector3 euler07 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation07 = TabloSek07.transform.localRotation;
-				rotation07.eulerAngles = euler07;
+				rotation07.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek07.transform.localRotation = rotation07;
-				Vector3 euler08 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation08 = TabloSek08.transform.localRotation;
-				rotation08.eulerAngles = euler08;
+				rotation08.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek08.transform.localRotation = rotation08;
-				Vector3 euler09 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation09 = TabloSek09.transform.localRotation;
-				rotation09.eulerAngles = euler09;
+				rotation09.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek09.transform.localRotation = rotation09;
-				Vector3 euler10 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation10 = TabloSek10.transform.localRotation;
-				rotation10.eulerAngles = euler10;
+				rotation10.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek10.transform.localRotation = rotation10;
-				Vector3 euler11 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation11 = TabloSek11.transform.localRotation;
-				rotation11.eulerAngles = euler11;
+				rotation11.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek11.transform.localRotation = rotation11;
-				Vector3 euler12 = new Vector3(ugolSek, 0, 0);
 				Quaternion rotation12 = TabloSek12.transform.localRotation;
-				rotation12.eulerAngles = euler12;
+				rotation12.eulerAngles = new Vector3(ugolSek, 0, 0);
 				TabloSek12.transform.localRotation = rotation12;
 			}
 			// Escape is honoured only between turns, so the panels are never left half-way;
@@ -293,13 +269,11 @@ public class uprHelp : MonoBehaviour
 			}
 		}
 		// Both flags share one angle, so they always sway in step.
-		Vector3 eulerFlygerL = new Vector3(0, ugolFlygerTek, 0);
 		Quaternion rotationFlygerL = Flyger_L.transform.localRotation;
-		rotationFlygerL.eulerAngles = eulerFlygerL;
+		rotationFlygerL.eulerAngles = new Vector3(0, ugolFlygerTek, 0);
 		Flyger_L.transform.localRotation = rotationFlygerL;
-		Vector3 eulerFlygerP = new Vector3(0, ugolFlygerTek, 0);
 		Quaternion rotationFlygerP = Flyger_P.transform.localRotation;
-		rotationFlygerP.eulerAngles = eulerFlygerP;
+		rotationFlygerP.eulerAngles = new Vector3(0, ugolFlygerTek, 0);
 		Flyger_P.transform.localRotation = rotationFlygerP;
 	}
 }
