@@ -433,8 +433,8 @@ public class arbalet : MonoBehaviour {
                 // 1 and 2.
                 this.naprSmPricela = Mathf.RoundToInt(3 * Random.value);
                 // The drift speed on each axis is between 0 and 0.5 per second.
-                this.velSmPricelaX = 1 * Random.value / 2;
-                this.velSmPricelaY = 1 * Random.value / 2;
+                this.velSmPricelaX = Random.value / 2;
+                this.velSmPricelaY = Random.value / 2;
             }
         }
     }

@@ -100,7 +100,7 @@ public class crossbowDemo : MonoBehaviour {
 		if (crossbow_View_Tek == true) {
 			// Slides forward one unit per second until z reaches 1.55. From the reset value of 1
 			// that takes about 0.55 s. The last step can pass 1.55 by up to one frame's worth.
-			if (!(this.transform.localPosition.z >= 1.55f)) {
+			if (this.transform.localPosition.z < 1.55f) {
 				float zz = this.transform.localPosition.z + 1 * Time.deltaTime;
 				Vector3 pozZ = this.transform.localPosition;
 				pozZ.z = zz; this.transform.localPosition = pozZ;

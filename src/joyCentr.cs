@@ -145,7 +145,7 @@ public class joyCentr : MonoBehaviour
             // The shot is signalled even at zero arrows; the count only stops from going below
             // zero.
             if (dataCentr.kolStrel > 0)
-                dataCentr.kolStrel = dataCentr.kolStrel + -1;
+                dataCentr.kolStrel = dataCentr.kolStrel - 1;
         }
     }
 }

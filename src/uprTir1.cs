@@ -77,7 +77,7 @@ public class uprTir1 : MonoBehaviour
         dataCentr.rezVistrel = 0;
         faza_Game = 3;
       }
-      // Squared straight-line distance in 3D between the bolt centre and the bullseye point, e.g.
+      // Straight-line distance in 3D between the bolt centre and the bullseye point, e.g.
       // offsets (0.03, 0.04, 0) give 0.05, which scores 10.
       if (strela.mestoStrela == 2) {
         xRast = Mathf.Pow(mishenTir1.mish10X - strela.strCentrX, 2f);
