@@ -28,18 +28,13 @@ public class arbalet : MonoBehaviour {
     public static int komandaPodnimi;
     public static bool blokArbalet;
     private Vector3 pozArb;
-    private Vector3 pozArbPod;
-    private Vector3 pozArbOp;
+    // pozArbPod is the raised (aiming) pose and pozArbOp the lowered one. Both are local
+    // positions.
+    private Vector3 pozArbPod = new Vector3(0f, -0.05f, -0.13f);
+    private Vector3 pozArbOp = new Vector3(0.15f, -0.06f, -0.13f);
     private int naprSmPricela;
     private float velSmPricelaX;
     private float velSmPricelaY;
-    public arbalet()
-    {
-        // pozArbPod is the raised (aiming) pose and pozArbOp the lowered one. Both are local
-        // positions.
-        this.pozArbPod = new Vector3(0f, -0.05f, -0.13f);
-        this.pozArbOp = new Vector3(0.15f, -0.06f, -0.13f);
-    }
     public virtual void Start()
     {
     }

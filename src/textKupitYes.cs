@@ -6,10 +6,6 @@ public class textKupitYes : MonoBehaviour
 	private bool sost_Text_Tek;
 	private float screenW;
 	private float koefW;
-	static textKupitYes()
-	{
-		sost_Text_New = false;
-	}
 	public virtual void Start()
 	{
 		screenW = Screen.width;

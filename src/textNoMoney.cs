@@ -6,10 +6,6 @@ public class textNoMoney : MonoBehaviour
 	private bool sost_Text_Tek;
 	private float screenW;
 	private float koefW;
-	static textNoMoney()
-	{
-		sost_Text_New = false;
-	}
 	public virtual void Start()
 	{
 		screenW = Screen.width;

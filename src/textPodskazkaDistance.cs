@@ -10,10 +10,6 @@ public class textPodskazkaDistance : MonoBehaviour
 	private float screenH;
 	private float koefW;
 	private float koefH;
-	static textPodskazkaDistance()
-	{
-		sost_Text_New = false;
-	}
 	public virtual void Start()
 	{
 		screenW = Screen.width;

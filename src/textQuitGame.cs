@@ -5,10 +5,6 @@ public class textQuitGame : MonoBehaviour
 	private bool sost_Knopki_Tek;
 	private float screenW;
 	private float koefW;
-	static textQuitGame()
-	{
-		sost_Knopki_New = false;
-	}
 	public virtual void Start()
 	{
 		screenW = Screen.width;

@@ -5,10 +5,6 @@ public class textSelectDistance : MonoBehaviour
 	private bool sost_Text_Tek;
 	private float screenW;
 	private float koefW;
-	static textSelectDistance()
-	{
-		sost_Text_New = false;
-	}
 	public virtual void Start()
 	{
 		screenW = Screen.width;

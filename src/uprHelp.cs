@@ -2,7 +2,7 @@ using UnityEngine;
 public class uprHelp : MonoBehaviour
 {
 	public AudioClip bilbordSound;
-	private bool vklSound;
+	private bool vklSound = true;
 	public GameObject Flyger_L;
 	public GameObject Flyger_P;
 	public GameObject TabloSek01;
@@ -17,30 +17,17 @@ public class uprHelp : MonoBehaviour
 	public GameObject TabloSek10;
 	public GameObject TabloSek11;
 	public GameObject TabloSek12;
-	public static int tekStranica;
-	private float ugolFlygerTek;
-	private float ugolFlygerCel;
+	public static int tekStranica = 1;
+	private float ugolFlygerTek = 180;
+	private float ugolFlygerCel = 180;
 	private float ugolFlygerM;
 	private float ugolFlygerB;
-	public static bool player_Go;
-	public static int komPovorot;
-	private float speedRotation;
+	public static bool player_Go = false;
+	public static int komPovorot = 0;
+	// Degrees per second for panel turning, so one 120-degree page change takes half a second.
+	private float speedRotation = 240f;
 	private float ugolSek;
 	private float shag;
-	public uprHelp()
-	{
-		vklSound = true;
-		ugolFlygerTek = 180;
-		ugolFlygerCel = 180;
-		// Degrees per second for panel turning, so one 120-degree page change takes half a second.
-		speedRotation = 240f;
-	}
-	static uprHelp()
-	{
-		tekStranica = 1;
-		player_Go = false;
-		komPovorot = 0;
-	}
 	public virtual void Update()
 	{
 		// Page control runs only while the player stands at the billboard, and the up and down
