@@ -33,7 +33,6 @@ public class star90 : MonoBehaviour {
 	}
 	
 	public void Update () {
-		// Always true, so the test below just means the stars are currently shown.
 		if (sost_Star_New != sost_Star_Tek ){
 				this.GetComponent<GUITexture>().enabled = sost_Star_New  ;
 				sost_Star_Tek = sost_Star_New;
